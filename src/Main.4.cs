@@ -35,7 +35,7 @@ namespace ImuLogger
                         {
                             // Renamed only after the stream is closed. "log.csv" becomes
                             // "log_E.csv".
-                            System.IO.File.Move(LogFileName[imu], LogFileName[imu].ToString().Substring(0, LogFileName[imu].Length - 4) + "_E.csv");
+                            System.IO.File.Move(_fileInfo[imu], _fileInfo[imu].ToString().Substring(0, _fileInfo[imu].Length - 4) + "_E.csv");
                         }
                         // 20230626 <-#46765対応
                     }

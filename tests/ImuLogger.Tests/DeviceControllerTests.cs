@@ -119,26 +119,11 @@ namespace ImuLogger.Tests
         public void CalibrationAndSelfTestAnswers_ReadByMode(string mode, int addr, int high, int low, string response)
         {
             DeviceController devCon = G320();
-            if (mode == "Calibration")
-            {
-                devCon.RequestStartCalibration();
-            }
-            else if (mode == "CalibrationReset")
-            {
-                devCon.RequestStartCalibrationReset();
-            }
-            else if (mode == "SelfTest")
-            {
-                devCon.RequestStartSelfTest();
-            }
-            if (addr == 0x02)
-            {
-                devCon.RequestReadCalibration();
-            }
-            else
-            {
-                devCon.RequestReadDiagnosticsState();
-            }
+            if (mode == "Calibration") devCon.RequestStartCalibration();
+            if (mode == "CalibrationReset") devCon.RequestStartCalibrationReset();
+            if (mode == "SelfTest") devCon.RequestStartSelfTest();
+            if (addr == 0x02) devCon.RequestReadCalibration();
+            else devCon.RequestReadDiagnosticsState();
             Assert.Equal(response, devCon.ParseBytes(Answer(addr, high, low)).ToString());
         }
 
@@ -155,9 +140,8 @@ namespace ImuLogger.Tests
         }
 
         /// <summary>
-        /// flags: the ProductInfo flags on (32bit angle quat euler 32euler mode1 range profile),
-        /// checksum (sum) and ResetCount (reset); frames: those between the window 1 select and
-        /// UART_CTRL, without their zero third byte.
+        /// flags: as ParserTests.SetFlags; frames: those between the window 1 select and UART_CTRL,
+        /// without their zero third byte.
         /// </summary>
         [Theory]
         [InlineData("", 9, 4, 5, "82 06|8D 70|8C 02|8F 00|95 00|94 00|85 04|86 05")]
@@ -167,19 +151,8 @@ namespace ImuLogger.Tests
         [InlineData("quat 32euler profile", 7, 6, 2, "82 06|8D 72|8C 02|8F 00|95 00|94 00|85 06|86 02")]
         public void StartSampling_SendsTheSettings(string flags, int oriPos, int rate, int tap, string frames)
         {
-            string[] on = flags.Split(' ');
             ProductInfo.ID = ImuProductID.G370PDF1;
-            ProductInfo.IsFormat32bit = on.Contains("32bit");
-            ProductInfo.IsAngleOutput = on.Contains("angle");
-            ProductInfo.IsQuaternionOutput = on.Contains("quat");
-            ProductInfo.IsEuler = on.Contains("euler");
-            ProductInfo.IsFormat32bitEuler = on.Contains("32euler");
-            ProductInfo.Mode = on.Contains("mode1") ? 1 : 0;
-            ProductInfo.IsSwitchingRange = on.Contains("range");
-            ProductInfo.IsEKFProfile = on.Contains("profile");
-            ProductInfo.Profile = 2;
-            IniCtrl._sectLog.CheckSum = on.Contains("sum") ? LogEnableDisableType.Enable : LogEnableDisableType.Disable;
-            IniCtrl._sectImuConfig.ResetCount = on.Contains("reset") ? "ResetCount" : "SamplingCount";
+            ParserTests.SetFlags(flags);
             IniCtrl._sectIMU[0].OriPos = oriPos;
 
             string dir = Path.Combine(Path.GetTempPath(), "imu-dc-" + Guid.NewGuid().ToString("N"));
@@ -213,10 +186,7 @@ namespace ImuLogger.Tests
             finally
             {
                 Environment.CurrentDirectory = cwd;
-                if (!sim.HasExited)
-                {
-                    sim.Kill();
-                }
+                if (!sim.HasExited) sim.Kill();
                 sim.WaitForExit();
                 Directory.Delete(dir, true);
             }

@@ -120,5 +120,127 @@ namespace ImuLogger.Tests
                 });
             }
         }
+    
+        /// <summary>Data rows of a log file: the lines after the column titles (Sample No.).</summary>
+        private static string[][] Rows(string file, char delimiter)
+        {
+            return File.ReadLines(file).SkipWhile(l => !l.StartsWith("Sample No.")).Skip(1).Select(l => l.Split(delimiter)).ToArray();
+        }
+
+        [Theory]
+        [InlineData(LogDataFormat.Mode0, LogEnableDisableType.Enable, LogUnitType.Scale, LogDelimiterType.Comma)]
+        [InlineData(LogDataFormat.Mode1, LogEnableDisableType.Disable, LogUnitType.Physical, LogDelimiterType.Tab)]
+        public void LoggingWritesTheHeaderAndOneRowASample(LogDataFormat format, LogEnableDisableType checkSum, LogUnitType unit, LogDelimiterType delimiter)
+        {
+            using (Harness h = new Harness(ini =>
+            {
+                IniCtrl._sectLog.DataFormat = format;
+                IniCtrl._sectLog.CheckSum = checkSum;
+                IniCtrl._sectLog.Unit = unit;
+                IniCtrl._sectLog.Delimiter = delimiter;
+                IniCtrl._sectLog.Comment = "bench";
+            }))
+            {
+                h.Sim(1);
+                h.Run(() =>
+                {
+                    h.Start();
+                    h.WaitIdentified();
+                    h.Click("BtnSampling");
+                    Assert.True(Harness.Pump(() => Samples(h) > 100));
+                    h.Click("BtnSampling");
+                });
+                char sep = delimiter == LogDelimiterType.Comma ? ',' : '\t';
+                string file = Directory.GetFiles(h.LogFolder).Single();
+                string[] lines = File.ReadAllLines(file);
+                Assert.StartsWith("PROD_ID:" + sep + "G370PDF1" + sep + "VERSION:" + sep + "0101", lines[1]);
+                Assert.StartsWith("COM:" + sep + "1" + sep + "Sampling Rate[Sps]:" + sep + "200" + sep + "Filter Type:" + sep + "Moving-Ave." + sep + "Filter TAP:" + sep + "16", lines[2]);
+                Assert.StartsWith("Comment:" + sep + "bench", lines[4]);
+                string[][] rows = Rows(file, sep);
+                Assert.True(rows.Length > 100);
+                Assert.All(rows, row => Assert.Equal(lines[5].Split(sep).Length, row.Length));
+                for (int i = 1; i < rows.Length; i++)
+                {
+                    Assert.Equal((int.Parse(rows[i - 1][0]) + 1).ToString(), rows[i][0]);
+                }
+                if (unit == LogUnitType.Scale)
+                {
+                    Assert.StartsWith("Gyro SF[dps/LSB]:" + sep + "0.0151515" + sep + "Accl SF[mG/LSB]:" + sep + "0.4", lines[3]);
+                    // The checksum the simulated IMU sent covers the digits logged with it.
+                    Assert.All(rows, row => Assert.Equal(row[10], (new[] { 8, 2, 3, 4, 5, 6, 7, 9 }.Sum(c => int.Parse(row[c]) & 0xFFFF) & 0xFFFF).ToString("X4")));
+                }
+                else
+                {
+                    Assert.Equal("Gyro X[dps]", lines[5].Split(sep)[2]);
+                    Assert.Equal("Accl Total[mG]", lines[5].Split(sep)[8]);
+                    // The simulated IMU holds Z near 1 G (2500 LSB of 0.4 mG) at about 25 degC.
+                    Assert.All(rows, row => Assert.InRange(double.Parse(row[7], CultureInfo.InvariantCulture), 950, 1050));
+                    Assert.All(rows, row => Assert.InRange(double.Parse(row[9], CultureInfo.InvariantCulture), 24, 26));
+                }
+            }
+        }
+
+        [Fact]
+        public void LoggingSplitsFilesAndMarksThoseWithLostSamples()
+        {
+            using (Harness h = new Harness(ini => IniCtrl._sectLog.DevideSamples = 100))
+            {
+                h.Sim(1, "--drop", "60");
+                h.Run(() =>
+                {
+                    h.Start();
+                    h.WaitIdentified();
+                    h.Click("BtnSampling");
+                    Assert.True(Harness.Pump(() => Samples(h) > 365));
+                    h.Click("BtnSampling");
+                });
+                string[] files = Directory.GetFiles(h.LogFolder).OrderBy(f => f.Replace("_E", "")).ToArray();
+                Assert.True(files.Length >= 4);
+                for (int part = 0; part < files.Length; part++)
+                {
+                    string[][] rows = part == 0 ? Rows(files[part], ',') : File.ReadAllLines(files[part]).Select(l => l.Split(',')).ToArray();
+                    bool lost = rows.Any(row => row[2] == "");
+                    Assert.Equal(lost, files[part].EndsWith("_E.csv"));
+                    Assert.EndsWith(string.Format("_1_{0}{1}.csv", part + 1, lost ? "_E" : ""), files[part]);
+                    if (part < files.Length - 1)
+                    {
+                        Assert.Equal(100, rows.Length);
+                    }
+                }
+                Assert.Contains(files, f => f.EndsWith("_E.csv"));
+            }
+        }
+
+        [Theory]
+        [InlineData(0, 1)]
+        [InlineData(1, 200)]
+        public void MeasureControlWaitsForTheStartTimeAndEndsTheRun(short terminationType, int condition)
+        {
+            using (Harness h = new Harness(ini => IniCtrl._sectLog.SaveOn = 0))
+            {
+                h.Sim(1);
+                h.Run(() =>
+                {
+                    h.Start();
+                    h.WaitIdentified();
+                    IniCtrl._sectMeasureControl.Enable = true;
+                    IniCtrl._sectMeasureControl.StartControl = true;
+                    IniCtrl._sectMeasureControl.StartTime = DateTime.Now.AddSeconds(2);
+                    IniCtrl._sectMeasureControl.TerminationControl = true;
+                    IniCtrl._sectMeasureControl.TerminationType = terminationType;
+                    IniCtrl._sectMeasureControl.TerminationCondition = condition;
+                    TabControl tabs = h.Get<TabControl>("tabcMain");
+                    tabs.SelectedIndex = 1;
+                    tabs.SelectedIndex = 0;
+                    Assert.Equal("Waiting Time :", h.Text("label4"));
+                    Assert.False(h.Get<Button>("BtnSampling").Enabled);
+                    Assert.True(Harness.Pump(() => h.Text("BtnSampling") == "Stop"));
+                    Assert.True(DateTime.Now >= IniCtrl._sectMeasureControl.StartTime);
+                    Assert.Equal("Remaining Time :", h.Text("label4"));
+                    Assert.True(Harness.Pump(() => h.Text("BtnSampling") == "Start", 3000));
+                    Assert.InRange(Samples(h), 150, 260);
+                });
+            }
+        }
     }
 }

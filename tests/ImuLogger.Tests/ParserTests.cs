@@ -8,7 +8,6 @@ namespace ImuLogger.Tests
 {
     /// <summary>
     /// Burst frames built here as RequestStartSampling sets the IMU up, decoded by ImuLib.Parser.
-    /// flags: the ProductInfo flags on (32bit angle quat euler 32euler) and checksum (sum).
     /// </summary>
     public class ParserTests
     {
@@ -16,16 +15,30 @@ namespace ImuLogger.Tests
         /// <summary>Temperature, gyro X/Y/Z, accl X/Y/Z as 16-bit readings.</summary>
         private static readonly int[] Plain = { 2364, -1000, 0, 0, 0, 0, 2500 };
 
-        private static Parser Setup(string flags, string units = "dps mG deg")
+        /// <summary>
+        /// Turns on the ProductInfo flags named (32bit angle quat euler 32euler mode1 range profile),
+        /// checksum (sum) and ResetCount (reset), and turns the others off.
+        /// </summary>
+        internal static void SetFlags(string flags)
         {
             string[] on = flags.Split(' ');
-            string[] unit = units.Split(' ');
             ProductInfo.IsFormat32bit = on.Contains("32bit");
             ProductInfo.IsAngleOutput = on.Contains("angle");
             ProductInfo.IsQuaternionOutput = on.Contains("quat");
             ProductInfo.IsEuler = on.Contains("euler");
             ProductInfo.IsFormat32bitEuler = on.Contains("32euler");
+            ProductInfo.Mode = on.Contains("mode1") ? 1 : 0;
+            ProductInfo.IsSwitchingRange = on.Contains("range");
+            ProductInfo.IsEKFProfile = on.Contains("profile");
+            ProductInfo.Profile = 2;
             IniCtrl._sectLog.CheckSum = on.Contains("sum") ? LogEnableDisableType.Enable : LogEnableDisableType.Disable;
+            IniCtrl._sectImuConfig.ResetCount = on.Contains("reset") ? "ResetCount" : "SamplingCount";
+        }
+
+        private static Parser Setup(string flags, string units = "dps mG deg")
+        {
+            string[] unit = units.Split(' ');
+            SetFlags(flags);
             IniCtrl._sectDisplay.UnitGyro = unit[0];
             IniCtrl._sectDisplay.UnitAccl = unit[1];
             IniCtrl._sectDisplay.UnitEuler = unit[2];
@@ -44,22 +57,13 @@ namespace ImuLogger.Tests
         {
             List<byte> body = new List<byte>();
             int attSize = ProductInfo.IsEuler && ProductInfo.IsFormat32bitEuler ? 4 : 2;
-            foreach (int v in values)
-            {
-                Put(body, v, ProductInfo.IsFormat32bit ? 4 : 2);
-            }
-            foreach (int v in attitude)
-            {
-                Put(body, v, attSize);
-            }
+            foreach (int v in values) Put(body, v, ProductInfo.IsFormat32bit ? 4 : 2);
+            foreach (int v in attitude) Put(body, v, attSize);
             Put(body, count, 2);
             if (IniCtrl._sectLog.CheckSum == LogEnableDisableType.Enable)
             {
                 int sum = 0;
-                for (int i = 0; i < body.Count; i += 2)
-                {
-                    sum += body[i] << 8 | body[i + 1];
-                }
+                for (int i = 0; i < body.Count; i += 2) sum += body[i] << 8 | body[i + 1];
                 Put(body, sum, 2);
             }
             body.Insert(0, 0x80);
@@ -69,10 +73,7 @@ namespace ImuLogger.Tests
 
         private static void Put(List<byte> body, int value, int size)
         {
-            for (int i = size - 1; i >= 0; i--)
-            {
-                body.Add((byte)(value >> 8 * i));
-            }
+            for (int i = size - 1; i >= 0; i--) body.Add((byte)(value >> 8 * i));
         }
 
         private static int[] Attitude()
