@@ -169,7 +169,13 @@ namespace ImuLogger.Tests
 
         public T Get<T>(string field)
         {
-            return (T)typeof(Main).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(Main);
+            return Field<T>(Main, field);
+        }
+
+        /// <summary>A field of a window of the program, private ones included.</summary>
+        public static T Field<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(target);
         }
 
         public string Text(string control)
@@ -177,9 +183,9 @@ namespace ImuLogger.Tests
             return Get<Control>(control).Text;
         }
 
-        public object Call(string method, params object[] args)
+        public static object Call(object target, string method, params object[] args)
         {
-            return typeof(Main).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(Main, args);
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(target, args);
         }
 
         public void Click(string button)

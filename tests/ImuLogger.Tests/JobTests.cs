@@ -242,5 +242,239 @@ namespace ImuLogger.Tests
                 });
             }
         }
+    
+        [Fact]
+        public void GraphWindowsPlotTheSelectedImu()
+        {
+            using (Harness h = new Harness(ini =>
+            {
+                IniCtrl._sectLog.SaveOn = 0;
+                IniCtrl._sectSerial[1].Connect = 1;
+            }))
+            {
+                h.Sim(1, "--model", "G365PDF0");
+                h.Sim(2, "--model", "G365PDF0");
+                h.Run(() =>
+                {
+                    h.Start();
+                    h.WaitIdentified();
+                    // What the Config page saves when its angle output box is checked.
+                    ProductInfo.IsAngleOutput = true;
+                    ProductInfo.IsEuler = true;
+                    TabControl tabs = h.Get<TabControl>("tabcMain");
+                    tabs.SelectedIndex = 1;
+                    tabs.SelectedIndex = 0;
+                    h.Click("BtnGraph");
+                    h.Click("BtnAccl");
+                    h.Click("BtnEuler");
+                    h.Click("BtnSampling");
+                    Form[] graphs = { h.Get<Form>("_g"), h.Get<Form>("_ga"), h.Get<Form>("_ge") };
+                    var series = graphs.Zip(new[] { "chartGyro", "chartAccl", "chartEuler" },
+                        (graph, chart) => Harness.Field<System.Windows.Forms.DataVisualization.Charting.Chart>(graph, chart).Series[0].Points).ToArray();
+                    Assert.All(graphs, graph => Assert.True(graph.Visible));
+                    Assert.True(Harness.Pump(() => series.All(points => points.Count > 20)
+                        && Harness.Field<Label>(graphs[2], "lblRollDeg").Text != "0.0000"));
+                    ComboBox select = Harness.Field<ComboBox>(graphs[0], "cmbImuSelect");
+                    select.SelectedIndex = 1;
+                    Harness.Call(graphs[0], "cmbImuSelect_SelectionChangeCommitted", select, EventArgs.Empty);
+                    Assert.Equal(1, h.Get<ComboBox>("CmbImuSelect").SelectedIndex);
+                    Assert.Equal(1, Harness.Field<ComboBox>(graphs[2], "cmbImuSelect").SelectedIndex);
+                    h.Click("BtnSampling");
+                });
+            }
+        }
+
+        [Theory]
+        [InlineData("btnSelfTest", null, "_lblSelfTests", "OK")]
+        [InlineData("btnSelfTest", "--selftest-ng", "_lblSelfTests", "NG")]
+        [InlineData("btnCalibration", null, "_lblCalibrations", "OK")]
+        [InlineData("btnCalibration", "--cal-ng", "_lblCalibrations", "NG")]
+        [InlineData("btnCalibrationReset", null, "_lblCalibrations", "-")]
+        public void CalibrationAndSelfTestShowTheirResult(string button, string option, string labels, string result)
+        {
+            using (Harness h = new Harness())
+            {
+                h.Sim(1, option ?? "");
+                h.Run(() =>
+                {
+                    h.Start();
+                    h.WaitIdentified();
+                    h.Get<TabControl>("tabcMain").SelectedIndex = 1;
+                    h.Get<Label[]>(labels)[0].Text = "?";
+                    h.Click(button);
+                    Assert.StartsWith("Are you sure", h.Messages.Single());
+                    Assert.True(Harness.Pump(() => !h.Get<System.Windows.Forms.Timer>("timCalibrationTest").Enabled));
+                    Assert.Equal(result, h.Get<Label[]>(labels)[0].Text);
+                });
+            }
+        }
+
+        [Fact]
+        public void RegisterDumpWritesBothWindowsAsSRecords()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Sim(1);
+                h.Run(() =>
+                {
+                    h.Start();
+                    h.WaitIdentified();
+                    h.Get<TabControl>("tabcMain").SelectedIndex = 1;
+                    h.Click("btnRegisterSave");
+                    Assert.True(Harness.Pump(() => h.Text("lblOption1") == "OK", 25000));
+                });
+                string[] records = File.ReadAllLines(Directory.GetFiles(h.LogFolder, "DUMP_1_*.mot").Single());
+                Assert.Equal(16, records.Length);
+                byte[] image = new byte[256];
+                for (int r = 0; r < 16; r++)
+                {
+                    Assert.StartsWith("S113" + (r * 16).ToString("X4"), records[r]);
+                    byte[] bytes = Enumerable.Range(0, 20).Select(i => Convert.ToByte(records[r].Substring(2 + 2 * i, 2), 16)).ToArray();
+                    Assert.Equal(0xFF, bytes.Sum(b => b) & 0xFF);
+                    Array.Copy(bytes, 3, image, r * 16, 16);
+                }
+                Assert.Equal(new byte[] { 0x01, 0x31 }, image.Skip(0x4E).Take(2));
+                Assert.Equal("G370PDF1", System.Text.Encoding.ASCII.GetString(image, 128 + 0x6A, 8));
+            }
+        }
+
+        [Fact]
+        public void RegisterInitializationSendsItsSequence()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Sim(1);
+                h.Run(() =>
+                {
+                    h.Start();
+                    h.WaitIdentified();
+                    h.Get<TabControl>("tabcMain").SelectedIndex = 1;
+                    h.Click("btnInitialSetting");
+                    Assert.True(Harness.Pump(() => h.Get<CalibrationTestStatus[]>("_calibrationTestStatus")[0] == CalibrationTestStatus.Ok));
+                    // The next tick would show the result and restart the program; the test shows it
+                    // without the restart.
+                    h.Get<System.Windows.Forms.Timer>("timCalibrationTest").Enabled = false;
+                    Harness.Call(h.Main, "FinishCalibrationTest");
+                    Assert.Equal("OK", h.Text("lblOption1"));
+                });
+                string[] sent = h.Sent(1);
+                int write = Array.IndexOf(sent, "8A 10 00");
+                int read = Array.IndexOf(sent, "0A 00 00", write + 1);
+                Assert.True(write > 0 && read > write && Array.IndexOf(sent, "8A 80 00", read + 1) > read);
+            }
+        }
+
+        [Theory]
+        [InlineData("OK", 100f)]
+        [InlineData("Cancel", 200f)]
+        public void ConfigDialogSavesAndSendsTheSettings(string button, float rate)
+        {
+            using (Harness h = new Harness(ini => IniCtrl._sectLog.SaveOn = 0))
+            {
+                h.Sim(1);
+                h.OnDialog = form =>
+                {
+                    ComboBox rates = Harness.Field<ComboBox>(form, "cmbDataOutputRate");
+                    rates.SelectedIndex = rates.FindStringExact("100");
+                    Harness.Field<ComboBox>(form, "cmbTap").SelectedIndex = 5;
+                    return Harness.Press(form, button);
+                };
+                h.Run(() =>
+                {
+                    h.Start();
+                    h.WaitIdentified();
+                    h.Get<TabControl>("tabcMain").SelectedIndex = 1;
+                    h.Click("btnConfig");
+                    Assert.Equal(rate, IniCtrl._sectImuConfig.DataOutputRate);
+                    Assert.Equal(rate.ToString(CultureInfo.InvariantCulture), h.Text("txDataOutputRate"));
+                    Assert.Equal(rate == 100 ? "TAP32(Moving-Ave.)" : "TAP16(Moving-Ave.)", h.Text("txTap"));
+                });
+                // SMPL_CTRL and FILTER_CTRL writes of 100 Sps and TAP32 reach the IMU only on OK.
+                Assert.Equal(rate == 100, h.Sent(1).Contains("85 0A 00") && h.Sent(1).Contains("86 05 00"));
+            }
+        }
+
+        [Fact]
+        public void RegisterTabReadsAndWritesRegisters()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Sim(1);
+                h.Run(() =>
+                {
+                    h.Start();
+                    h.WaitIdentified();
+                    h.Get<TabControl>("tabcMain").SelectedIndex = 2;
+                    ListView list = h.Get<ListView>("lvRegister");
+                    Func<bool> idle = () => h.Get<RegisterMode>("_registerMode") == RegisterMode.None;
+                    Func<string, ListViewItem> row = name => list.Items.Cast<ListViewItem>().Single(i => i.Text == name);
+                    h.Click("btnRegConnect");
+                    h.Click("btnRegAllRead");
+                    Assert.True(Harness.Pump(idle));
+                    Assert.Equal(new[] { "31", "01" }, new[] { row("VER").SubItems[3].Text, row("VER").SubItems[4].Text });
+                    h.Get<ComboBox>("cmbWindowID").SelectedIndex = 1;
+                    row("FILTER_CTRL").Selected = true;
+                    h.Click("btnRegRead");
+                    Assert.True(Harness.Pump(() => h.Text("txRegValLow") == "04"));
+                    h.Get<TextBox>("txRegValLow").Text = "07";
+                    h.Click("btnRegWriteLow");
+                    Assert.True(Harness.Pump(() => idle() && row("FILTER_CTRL").SubItems[4].Text == "07"));
+                    Assert.Equal("07", h.Text("txRegValLow"));
+                    h.Click("btnRegDisconnect");
+                });
+                Assert.Contains("86 07 00", h.Sent(1));
+            }
+        }
+
+        [Fact]
+        public void LogModeKeepsLoggingWithTheReadingsStill()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Sim(1);
+                h.Run(() =>
+                {
+                    h.Start();
+                    h.WaitIdentified();
+                    CheckBox logMode = h.Get<CheckBox>("chkLogMode");
+                    Assert.True(logMode.Visible);
+                    logMode.Checked = true;
+                    Assert.Equal(new Size(560, 294), h.Main.Size);
+                    h.Click("BtnSampling");
+                    Assert.True(Harness.Pump(() => Samples(h) > 100));
+                    FileInfo log = new DirectoryInfo(h.LogFolder).GetFiles().Single();
+                    long size = log.Length;
+                    Harness.Pump(() => false, 500);
+                    log.Refresh();
+                    Assert.True(log.Length > size);
+                    Assert.Equal("", h.Text("txGxdps"));
+                    h.Click("BtnSampling");
+                    logMode.Checked = false;
+                    Assert.Equal(new Size(972, 768), h.Main.Size);
+                });
+            }
+        }
+
+        [Fact]
+        public void ExitSavesTheSettingsButNotWhileSampling()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Sim(1);
+                h.Run(() =>
+                {
+                    h.Start();
+                    h.WaitIdentified();
+                    h.Get<CheckBox>("chkSave").Checked = false;
+                    h.Click("BtnSampling");
+                    h.Main.Close();
+                    Assert.True(h.Main.Visible);
+                    h.Click("BtnSampling");
+                    h.Click("BtnExit");
+                    Assert.False(h.Main.Visible);
+                });
+                Assert.Contains("SaveOn=0", File.ReadAllLines(h.IniPath));
+            }
+        }
     }
 }
