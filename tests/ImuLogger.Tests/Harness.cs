@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -72,12 +73,14 @@ namespace ImuLogger.Tests
         }
 
         /// <summary>
-        /// Runs body on a new UI thread with the dialog watcher, then closes what is left open.
+        /// Runs body on the UI thread, which all tests share, with the dialog watcher; then closes
+        /// the links and windows the program left open.
         /// </summary>
         public void Run(Action body)
         {
             ExceptionDispatchInfo error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            Work.Add(() =>
             {
                 System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer();
                 watcher.Interval = 50;
@@ -93,16 +96,12 @@ namespace ImuLogger.Tests
                 }
                 finally
                 {
-                    watcher.Stop();
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        form.Dispose();
-                    }
+                    watcher.Dispose();
+                    Close();
+                    done.Set();
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(120000))
+            if (!done.Wait(120000))
             {
                 throw new TimeoutException("the UI thread did not finish");
             }
@@ -110,6 +109,44 @@ namespace ImuLogger.Tests
             {
                 error.Throw();
             }
+        }
+
+        private void Close()
+        {
+            if (Main != null)
+            {
+                foreach (Serial serial in Get<Serial[]>("_serials").Where(serial => serial != null))
+                {
+                    serial.Close();
+                }
+                Pump(() => false, 200);
+                foreach (string graph in new[] { "_g", "_ga", "_ge" })
+                {
+                    Get<Form>(graph)?.Dispose();
+                }
+            }
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                form.Dispose();
+            }
+        }
+
+        private static readonly BlockingCollection<Action> Work = StartUiThread();
+
+        private static BlockingCollection<Action> StartUiThread()
+        {
+            BlockingCollection<Action> work = new BlockingCollection<Action>();
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return work;
         }
 
         private void Watch()

@@ -32,7 +32,7 @@ namespace ImuLogger.Tests
                 h.Run(() =>
                 {
                     h.Start();
-                    h.WaitIdentified();
+                    Harness.Pump(() => !h.Main.Visible || h.Text("txDataOutputRate") != "");
                     Assert.True(asked);
                     Assert.Equal(agree == 311, h.Main.Visible);
                 });
