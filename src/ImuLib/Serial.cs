@@ -27,6 +27,7 @@ namespace ImuLib
         private const byte EndByte = 0x0D;
         private readonly int _seqId;
         private SerialPort _port;
+        private volatile SerialPort _closing;
 
         public event ReadDelegate ReadEvent;
         public SerialReadMode Mode { get; set; }
@@ -87,11 +88,19 @@ namespace ImuLib
             return _port != null && _port.IsOpen;
         }
 
+        /// <summary>
+        /// Closes once the reader is out of Read and has stopped: Mono reads by the file number,
+        /// which the port opened next may take over.
+        /// </summary>
         public void Close()
         {
             if (IsOpen())
             {
-                _port.Close();
+                _closing = _port;
+                lock (_port)
+                {
+                    _port.Close();
+                }
             }
         }
 
@@ -149,20 +158,27 @@ namespace ImuLib
         {
             List<byte> received = new List<byte>();
             byte[] chunk = new byte[4096];
-            while (port.IsOpen)
+            while (true)
             {
                 int count;
-                try
+                lock (port)
                 {
-                    count = port.Read(chunk, 0, chunk.Length);
-                }
-                catch (TimeoutException)
-                {
-                    continue;
-                }
-                catch (Exception)
-                {
-                    break;
+                    if (port == _closing || !port.IsOpen)
+                    {
+                        break;
+                    }
+                    try
+                    {
+                        count = port.Read(chunk, 0, chunk.Length);
+                    }
+                    catch (TimeoutException)
+                    {
+                        continue;
+                    }
+                    catch (Exception)
+                    {
+                        break;
+                    }
                 }
                 received.AddRange(chunk.Take(count));
                 while (CutFrame(received))
