@@ -1364,6 +1364,7 @@ namespace ImuLogger
             this.btnRegDisconnect.Name = "btnRegDisconnect";
             this.btnRegDisconnect.Size = new System.Drawing.Size(90, 25);
             this.btnRegDisconnect.Text = "Disconnect";
+            this.btnRegDisconnect.Enabled = false;
             this.btnRegDisconnect.Click += new System.EventHandler(this.btnRegDisconnect_Click);
             // 
             // label9
