@@ -186,9 +186,10 @@ namespace ImuLogger.Tests
             return done();
         }
 
-        /// <summary>Waits until start-up identification has ended (the rate shows or a message came).</summary>
-        public void WaitIdentified()
+        /// <summary>Starts the main window and waits until start-up identification has ended.</summary>
+        public void StartIdentified()
         {
+            Start();
             Pump(() => Text("txDataOutputRate") != "" && !Get<System.Windows.Forms.Timer>("timImuSetting").Enabled, 20000);
         }
 

@@ -49,8 +49,7 @@ namespace ImuLogger.Tests
                 h.Sim(1);
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     Assert.Equal("G370PDF1", h.Text("lblModelName"));
                     Assert.Equal("G370", IniCtrl._sectionModel.Pict);
                     Assert.Equal("200", h.Text("txDataOutputRate"));
@@ -101,8 +100,7 @@ namespace ImuLogger.Tests
                 h.Sim(1);
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     h.Click("BtnSampling");
                     Assert.Equal("Stop", h.Text("BtnSampling"));
                     Assert.True(Harness.Pump(() => Samples(h) > 50));
@@ -144,8 +142,7 @@ namespace ImuLogger.Tests
                 h.Sim(1);
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     h.Click("BtnSampling");
                     Assert.True(Harness.Pump(() => Samples(h) > 100));
                     h.Click("BtnSampling");
@@ -188,8 +185,7 @@ namespace ImuLogger.Tests
                 h.Sim(1, "--drop", "60");
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     h.Click("BtnSampling");
                     Assert.True(Harness.Pump(() => Samples(h) > 365));
                     h.Click("BtnSampling");
@@ -221,8 +217,7 @@ namespace ImuLogger.Tests
                 h.Sim(1);
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     IniCtrl._sectMeasureControl.Enable = true;
                     IniCtrl._sectMeasureControl.StartControl = true;
                     IniCtrl._sectMeasureControl.StartTime = DateTime.Now.AddSeconds(2);
@@ -256,8 +251,7 @@ namespace ImuLogger.Tests
                 h.Sim(2, "--model", "G365PDF0");
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     // What the Config page saves when its angle output box is checked.
                     ProductInfo.IsAngleOutput = true;
                     ProductInfo.IsEuler = true;
@@ -297,8 +291,7 @@ namespace ImuLogger.Tests
                 h.Sim(1, option ?? "");
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     h.Get<TabControl>("tabcMain").SelectedIndex = 1;
                     h.Get<Label[]>(labels)[0].Text = "?";
                     h.Click(button);
@@ -317,8 +310,7 @@ namespace ImuLogger.Tests
                 h.Sim(1);
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     h.Get<TabControl>("tabcMain").SelectedIndex = 1;
                     h.Click("btnRegisterSave");
                     Assert.True(Harness.Pump(() => h.Text("lblOption1") == "OK", 25000));
@@ -346,8 +338,7 @@ namespace ImuLogger.Tests
                 h.Sim(1);
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     h.Get<TabControl>("tabcMain").SelectedIndex = 1;
                     h.Click("btnInitialSetting");
                     Assert.True(Harness.Pump(() => h.Get<CalibrationTestStatus[]>("_calibrationTestStatus")[0] == CalibrationTestStatus.Ok));
@@ -381,8 +372,7 @@ namespace ImuLogger.Tests
                 };
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     h.Get<TabControl>("tabcMain").SelectedIndex = 1;
                     h.Click("btnConfig");
                     Assert.Equal(rate, IniCtrl._sectImuConfig.DataOutputRate);
@@ -402,8 +392,7 @@ namespace ImuLogger.Tests
                 h.Sim(1);
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     h.Get<TabControl>("tabcMain").SelectedIndex = 2;
                     ListView list = h.Get<ListView>("lvRegister");
                     Func<bool> idle = () => h.Get<RegisterMode>("_registerMode") == RegisterMode.None;
@@ -434,8 +423,7 @@ namespace ImuLogger.Tests
                 h.Sim(1);
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     CheckBox logMode = h.Get<CheckBox>("chkLogMode");
                     Assert.True(logMode.Visible);
                     logMode.Checked = true;
@@ -463,8 +451,7 @@ namespace ImuLogger.Tests
                 h.Sim(1);
                 h.Run(() =>
                 {
-                    h.Start();
-                    h.WaitIdentified();
+                    h.StartIdentified();
                     h.Get<CheckBox>("chkSave").Checked = false;
                     h.Click("BtnSampling");
                     h.Main.Close();
