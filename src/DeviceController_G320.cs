@@ -86,6 +86,9 @@ namespace ImuLogger {
 		/// ジャイロ系の感度自動調整をスタートする。
 		/// </summary>
 		public override void RequestStartCalibration() {
+			// Replies to DIAG_STAT and MSC_CTRL are interpreted through _nowMode, so it must be
+			// set before those reads are sent.
+			_nowMode = ConnectMode.Calibration;  // 客先でも誤動作しないように、ソフトを終了してもセンサーを止めないようにModeを設定
 			SendImuWIN_CTRL( 0, true );          // WIN_CTRLをGLOB_CMD
 			SendImuMODE_CTRL( 0x02, true );      // GLOBAL MODEを2にして　(SLEEPを無効にする)
 			SendImuWIN_CTRL( 1, true );          // WIN_CTRLをUSER_CTRL2にして
@@ -93,31 +96,28 @@ namespace ImuLogger {
 			// false, so it goes out as a read of address 0x02 with param 0.
 			SendImuMSC_CTRL( true, 0x10, true );     // MSC_CTRLの書き込みモードに最上位バイトから書き込んで停止
 			SendImuMSC_CTRL( false, 0x00, false );   // 下位バイトを書き込み
-			// Replies to DIAG_STAT and MSC_CTRL are interpreted through _nowMode, so it must be
-			// set before those reads are parsed.
-			_nowMode = ConnectMode.Calibration;  // 客先でも誤動作しないように、ソフトを終了してもセンサーを止めないようにModeを設定
 		}
 		/// <summary>
 		/// すべて初期化して、ジャイロ系の感度自動調整をスタートする。
 		/// </summary>
 		public override void RequestStartCalibrationReset() {
+			_nowMode = ConnectMode.CalibrationReset; // 客先でも誤動作しないように、ソフトを終了してもセンサーを止めないようにModeを設定
 			SendImuWIN_CTRL( 0, true );          // WIN_CTRLをGLOB_CMD
 			SendImuMODE_CTRL( 0x02, true );      // GLOBAL MODEを2にして　(SLEEPを無効にする)
 			SendImuWIN_CTRL( 1, true );          // WIN_CTRLをUSER_CTRL2にして
 			SendImuMSC_CTRL( true, 0x20, true );     // MSC_CTRLの書き込みモードに最上位バイトから書き込んで停止
 			SendImuMSC_CTRL( false, 0x00, false );   // 下位バイトを書き込み
-			_nowMode = ConnectMode.CalibrationReset; // 客先でも誤動作しないように、ソフトを終了してもセンサーを止めないようにModeを設定
 		}
 		/// <summary>
 		/// 自己診断のスタートする。
 		/// </summary>
 		public override void RequestStartSelfTest() {
+			_nowMode = ConnectMode.SelfTest;     // 客先でも誤動作しないように、ソフトを終了してもセンサーを止めないようにModeを設定
 			SendImuWIN_CTRL( 0, true );          // WIN_CTRLをGLOB_CMD
 			SendImuMODE_CTRL( 0x02, true );      // GLOBAL MODEを2にして　(SLEEPを無効にする)
 			SendImuWIN_CTRL( 1, true );          // WIN_CTRLをUSER_CTRL2にして
 			SendImuMSC_CTRL( true, 0x04, true );     // MSC_CTRLの書き込みモードに最上位バイトから書き込んで停止
 			SendImuMSC_CTRL( false, 0x00, false );   // 下位バイトを書き込み
-			_nowMode = ConnectMode.SelfTest;     // 客先でも誤動作しないように、ソフトを終了してもセンサーを止めないようにModeを設定
 		}
 		/// <summary>
 		/// すべてのレジスタをリードする。

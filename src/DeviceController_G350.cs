@@ -60,30 +60,30 @@ namespace ImuLogger
         /// <summary>
         /// Each routine first writes 0x02 to MODE_CTRL high. It then sets its MSC_CTRL high bit
         /// (0x10 calibration, 0x20 reset, 0x04 self-test) and reads MSC_CTRL back. _nowMode is set
-        /// last, and ReadImuMSC_CTRL and ReadImuDIAG_STAT decode replies according to it.
+        /// before anything is sent, and ReadImuMSC_CTRL and ReadImuDIAG_STAT decode replies by it.
         /// </summary>
         public override void RequestStartCalibration()
         {
+            _nowMode = ConnectMode.Calibration;
             SendImuMODE_CTRL(true, 0x02, true);
             SendImuMSC_CTRL(true, 0x10, true);
             SendImuMSC_CTRL(false, 0x00, false);
-            _nowMode = ConnectMode.Calibration;
         }
 
         public override void RequestStartCalibrationReset()
         {
+            _nowMode = ConnectMode.CalibrationReset;
             SendImuMODE_CTRL(true, 0x02, true);
             SendImuMSC_CTRL(true, 0x20, true);
             SendImuMSC_CTRL(false, 0x00, false);
-            _nowMode = ConnectMode.CalibrationReset;
         }
 
         public override void RequestStartSelfTest()
         {
+            _nowMode = ConnectMode.SelfTest;
             SendImuMODE_CTRL(true, 0x02, true);
             SendImuMSC_CTRL(true, 0x04, true);
             SendImuMSC_CTRL(false, 0x00, false);
-            _nowMode = ConnectMode.SelfTest;
         }
 
         public override void RequestDumpRegister(byte wind, byte addr) { }

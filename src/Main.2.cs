@@ -826,19 +826,19 @@ namespace ImuLogger
                         _parsers[i].BurstAddr = _deviceControllers[i]._burstAddr;
                     }
 
-                    // From here on, each Done state sends the next read and moves to its Wait
-                    // state. Wait states fall through to the final else and keep polling. The
+                    // From here on, each Done state moves to its Wait state, then sends the next
+                    // read, so an answer that comes at once is not overwritten. Wait states fall through to the final else and keep polling. The
                     // order is output rate, then tap, then either the burst/EKF chain or the range
                     // read, then product info.
-                    _deviceControllers[_connectedImuNo].RequestReadDataOutputRate();
                     _imuSettingStatus = ImuSettingStatus.DataOutputRateWait;
+                    _deviceControllers[_connectedImuNo].RequestReadDataOutputRate();
                     finishSuccess = false;
                 }
             }
             else if (_imuSettingStatus == ImuSettingStatus.DataOutputRateDone)
             {
-                _deviceControllers[_connectedImuNo].RequestReadTap();
                 _imuSettingStatus = ImuSettingStatus.TapWait;
+                _deviceControllers[_connectedImuNo].RequestReadTap();
                 finishSuccess = false;
             }
             else if (_imuSettingStatus == ImuSettingStatus.TapDone)
@@ -848,13 +848,13 @@ namespace ImuLogger
                 // disabled.
                 if (IniCtrl._sectionModel.Euler == LogEnableDisableType.Enable)
                 {
-                    _deviceControllers[_connectedImuNo].RequestReadBurst2();
                     _imuSettingStatus = ImuSettingStatus.BurstCtrl2Wait;
+                    _deviceControllers[_connectedImuNo].RequestReadBurst2();
                 }
                 else if (ProductInfo.IsSwitchingRange)
                 {
-                    _deviceControllers[_connectedImuNo].RequestReadGlob3();
                     _imuSettingStatus = ImuSettingStatus.GlobCmd3Wait;
+                    _deviceControllers[_connectedImuNo].RequestReadGlob3();
                 }
                 else
                 {
@@ -862,22 +862,22 @@ namespace ImuLogger
                     // ProdInfoWait and finishes only once the status reads ProdInfo.
                     Disconnecting(_connectedImuNo, _nowMode);
 
-                    ProdIDRead();
                     _imuSettingStatus = ImuSettingStatus.ProdInfoWait;
+                    ProdIDRead();
                 }
                 finishSuccess = false;
 
             }
             else if (_imuSettingStatus == ImuSettingStatus.BurstCtrl2Done)
             {
-                _deviceControllers[_connectedImuNo].RequestReadBurst1();
                 _imuSettingStatus = ImuSettingStatus.BurstCtrl1Wait;
+                _deviceControllers[_connectedImuNo].RequestReadBurst1();
                 finishSuccess = false;
             }
             else if (_imuSettingStatus == ImuSettingStatus.BurstCtrl1Done)
             {
-                _deviceControllers[_connectedImuNo].RequestReadEkf();
                 _imuSettingStatus = ImuSettingStatus.EkfCtrlWait;
+                _deviceControllers[_connectedImuNo].RequestReadEkf();
                 finishSuccess = false;
             }
 
@@ -912,15 +912,15 @@ namespace ImuLogger
                 // straight to product info.
                 if (ProductInfo.IsEKFProfile)
                 {
-                    _deviceControllers[_connectedImuNo].RequestReadGlob2();
                     _imuSettingStatus = ImuSettingStatus.GlobCmd2Wait;
+                    _deviceControllers[_connectedImuNo].RequestReadGlob2();
                 }
                 else
                 {
                     Disconnecting(_connectedImuNo, _nowMode);
 
-                    ProdIDRead();
                     _imuSettingStatus = ImuSettingStatus.ProdInfoWait;
+                    ProdIDRead();
                 }
 
                 finishSuccess = false;
@@ -931,15 +931,15 @@ namespace ImuLogger
 
                 if (ProductInfo.IsSwitchingRange)
                 {
-                    _deviceControllers[_connectedImuNo].RequestReadGlob3();
                     _imuSettingStatus = ImuSettingStatus.GlobCmd3Wait;
+                    _deviceControllers[_connectedImuNo].RequestReadGlob3();
                 }
                 else
                 {
                     Disconnecting(_connectedImuNo, _nowMode);
 
-                    ProdIDRead();
                     _imuSettingStatus = ImuSettingStatus.ProdInfoWait;
+                    ProdIDRead();
                 }
 
                 finishSuccess = false;
@@ -952,8 +952,8 @@ namespace ImuLogger
 
                 Disconnecting(_connectedImuNo, _nowMode);
 
-                ProdIDRead();
                 _imuSettingStatus = ImuSettingStatus.ProdInfoWait;
+                ProdIDRead();
                 finishSuccess = false;
             }
             else if (_imuSettingStatus == ImuSettingStatus.ProdInfo)

@@ -84,7 +84,8 @@ namespace ImuLogger.Tests
             {
                 System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer();
                 watcher.Interval = 50;
-                watcher.Tick += (s, e) => Watch();
+                Stopwatch time = Stopwatch.StartNew();
+                watcher.Tick += (s, e) => Watch(time.ElapsedMilliseconds > 60000);
                 watcher.Start();
                 try
                 {
@@ -149,7 +150,9 @@ namespace ImuLogger.Tests
             return work;
         }
 
-        private void Watch()
+        /// <summary>Answers message boxes and hands dialogs to OnDialog; late in a test, a dialog
+        /// still open is cancelled, so that the test ends and the UI thread is free again.</summary>
+        private void Watch(bool late)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
@@ -162,6 +165,10 @@ namespace ImuLogger.Tests
                 else if (form.Modal && OnDialog != null && OnDialog(form))
                 {
                     OnDialog = null;
+                }
+                else if (form.Modal && late)
+                {
+                    form.DialogResult = DialogResult.Cancel;
                 }
             }
         }
