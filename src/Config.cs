@@ -931,7 +931,7 @@ namespace ImuLogger
             IniCtrl._sectMeasureControl.Enable = chkStartTime.Checked || chkTerminationCondition.Checked;
             IniCtrl._sectMeasureControl.StartControl = chkStartTime.Checked;
             IniCtrl._sectMeasureControl.StartTime = dtpDate.Value;
-            IniCtrl._sectMeasureControl.StartTime = DateTime.Parse(dtpTime.Value.ToLongTimeString());
+            IniCtrl._sectMeasureControl.StartTime = IniCtrl._sectMeasureControl.StartTime.Date + DateTime.Parse(dtpTime.Value.ToLongTimeString()).TimeOfDay;
             IniCtrl._sectMeasureControl.TerminationControl = chkTerminationCondition.Checked;
             IniCtrl._sectMeasureControl.TerminationType = (short)cmbSelectCondition.SelectedIndex;
             IniCtrl._sectMeasureControl.TerminationCondition = int.Parse(this.txConditionCount.Text);

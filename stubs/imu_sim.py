@@ -110,7 +110,7 @@ class Imu:
         self.burst2 = self.regs[1].get(0x0E, 0)
         self.period = 1.0 / RATES[(self.regs[1].get(0x04, 0) >> 8) & 0x0F]
         self.count = 0
-        self.next_time = time.monotonic()
+        self.next_time = time.monotonic() + self.period     # the first sample one period after the start
         self.sampling = True
 
     def frame(self):

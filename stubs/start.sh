@@ -54,7 +54,9 @@ done
 
 cd "$run"
 status=0
-LD_PRELOAD=$stubs/bin/ptyfix.so MONO_PATH=$stubs/bin mono "$exe" || status=$?
+# In the C locale Mono's Encoding.Default is ASCII, with no byte-order mark, as the host's ANSI code
+# page writes the log and dump files.
+LC_ALL=C LD_PRELOAD=$stubs/bin/ptyfix.so MONO_PATH=$stubs/bin mono "$exe" || status=$?
 # Application.Restart starts a new mono process on the same program and exits: wait for it too.
 while pgrep -f "$exe" > /dev/null; do
     sleep 1

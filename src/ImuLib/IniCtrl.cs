@@ -75,7 +75,9 @@ namespace ImuLib
             public double Gyro_Range;
             public double Accl_SF;
             public double Accl_Range;
-            public double Rate_Max;
+            // Until a model is identified, the highest rate of the models' data, so that the
+            // rate list of the Config dialog keeps its entries.
+            public double Rate_Max = 2000;
             public LogEnableDisableType Euler;
         }
 

@@ -68,7 +68,8 @@ namespace ImuLogger.Tests
         [InlineData("--model G370PDF1", "--model G365PDF0", "Multiple IMUs with different models")]
         public void StartUpErrorsShowTheirMessage(string imu1, string imu2, string message)
         {
-            using (Harness h = new Harness(ini => IniCtrl._sectSerial[1].Connect = imu2 == null ? 0 : 1))
+            // A fresh model state, as at the program's start: no model is known yet.
+            using (Harness h = new Harness(ini => { IniCtrl._sectSerial[1].Connect = imu2 == null ? 0 : 1; IniCtrl._sectionModel = new IniCtrl.SectionModel(); }))
             {
                 if (imu1 != null)
                 {
@@ -79,7 +80,9 @@ namespace ImuLogger.Tests
                     h.Sim(2, imu2);
                 }
                 bool config = false;
-                h.OnDialog = form => config = form is Config && Harness.Press(form, "Cancel");
+                // The dialog opens without its IMU page, as the rate shows "-".
+                h.OnDialog = form => config = form is Config && !Harness.Field<TabControl>(form, "tabControl1").TabPages.Contains(Harness.Field<TabPage>(form, "tabpImu"))
+                    && Harness.Press(form, "Cancel");
                 h.Run(() =>
                 {
                     h.Start();
@@ -368,6 +371,8 @@ namespace ImuLogger.Tests
                     ComboBox rates = Harness.Field<ComboBox>(form, "cmbDataOutputRate");
                     rates.SelectedIndex = rates.FindStringExact("100");
                     Harness.Field<ComboBox>(form, "cmbTap").SelectedIndex = 5;
+                    Harness.Field<DateTimePicker>(form, "dtpDate").Value = DateTime.Today.AddDays(1);
+                    Harness.Field<DateTimePicker>(form, "dtpTime").Value = DateTime.Today.AddHours(8.5);
                     return Harness.Press(form, button);
                 };
                 h.Run(() =>
@@ -378,6 +383,8 @@ namespace ImuLogger.Tests
                     Assert.Equal(rate, IniCtrl._sectImuConfig.DataOutputRate);
                     Assert.Equal(rate.ToString(CultureInfo.InvariantCulture), h.Text("txDataOutputRate"));
                     Assert.Equal(rate == 100 ? "TAP32(Moving-Ave.)" : "TAP16(Moving-Ave.)", h.Text("txTap"));
+                    // The start time is the date picker's date at the time picker's time.
+                    Assert.Equal(rate == 100 ? DateTime.Today.AddDays(1).AddHours(8.5) : new DateTime(2026, 1, 1), IniCtrl._sectMeasureControl.StartTime);
                 });
                 // SMPL_CTRL and FILTER_CTRL writes of 100 Sps and TAP32 reach the IMU only on OK.
                 Assert.Equal(rate == 100, h.Sent(1).Contains("85 0A 00") && h.Sent(1).Contains("86 05 00"));
