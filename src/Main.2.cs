@@ -827,9 +827,9 @@ namespace ImuLogger
                     }
 
                     // From here on, each Done state moves to its Wait state, then sends the next
-                    // read, so an answer that comes at once is not overwritten. Wait states fall through to the final else and keep polling. The
-                    // order is output rate, then tap, then either the burst/EKF chain or the range
-                    // read, then product info.
+                    // read, so an answer that comes at once is not overwritten. Wait states fall
+                    // through to the final else and keep polling. The order is output rate, then
+                    // tap, then either the burst/EKF chain or the range read, then product info.
                     _imuSettingStatus = ImuSettingStatus.DataOutputRateWait;
                     _deviceControllers[_connectedImuNo].RequestReadDataOutputRate();
                     finishSuccess = false;

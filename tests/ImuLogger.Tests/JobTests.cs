@@ -240,7 +240,7 @@ namespace ImuLogger.Tests
                 });
             }
         }
-    
+
         [Fact]
         public void GraphWindowsPlotTheSelectedImu()
         {
