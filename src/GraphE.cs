@@ -301,7 +301,13 @@ namespace ImuLogger
         internal void InputData(SensorVal sensorVal)
         {
             // Stores a clone rather than the caller's instance. Samples wait here until the next
-            // tick draws them.
+            // tick draws them. A full buffer drops its oldest sample, as the chart keeps only the
+            // newest _eulerPoints anyway.
+            if (this._inputCounter == this.sensorValues.Length)
+            {
+                this._inputCounter--;
+                Array.Copy(this.sensorValues, 1, this.sensorValues, 0, this._inputCounter);
+            }
             this.sensorValues[this._inputCounter] = (SensorVal)sensorVal.Clone();
             this._inputCounter++;
             this._xPointCounter += 0.1;

@@ -334,7 +334,13 @@ namespace ImuLogger
 
 		internal void InputData(ImuLib.SensorVal sensorVal)
 		{
-
+			// A full buffer drops its oldest sample, as the chart keeps only the newest _gyroPoints
+			// anyway.
+			if (_inputCounter == sensorValues.Length)
+			{
+				_inputCounter--;
+				Array.Copy(sensorValues, 1, sensorValues, 0, _inputCounter);
+			}
 			sensorValues[_inputCounter] = (ImuLib.SensorVal)sensorVal.Clone();
 			_inputCounter++;
 			_xPointCounter += 0.1;

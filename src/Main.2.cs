@@ -614,6 +614,7 @@ namespace ImuLogger
             }
             catch (IOException)
             {
+                DisconnectImus(ConnectMode.ImuSetting);
             }
 
             return false;

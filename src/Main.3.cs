@@ -282,9 +282,9 @@ namespace ImuLogger
                             _streamFile[j] = null;
                         }
                     }
-                    BtnSampling.Text = "Stop";
-                    BtnSampling.ForeColor = Color.Red;
-                    BtnSampling.Image = Resources.stop;
+                    BtnSampling.Text = "Start";
+                    BtnSampling.ForeColor = Color.Blue;
+                    BtnSampling.Image = Resources.start;
                     return;
                 }
                 if (IniCtrl._sectMeasureControl.TerminationControl)

@@ -599,6 +599,7 @@ namespace ImuLogger
             }
             catch (IOException)
             {
+                DisconnectImus(ConnectMode.DetectModel);
             }
             return false;
 
@@ -827,10 +828,10 @@ namespace ImuLogger
 
             this._serials[imu].Mode = ImuLib.SerialReadMode.None;
 
-            // On failure the handler stays subscribed. DisconnectImus with the same mode removes
-            // it.
+            // On failure the handler is removed again, so a retry does not subscribe it twice.
             if (!this._serials[imu].Open())
             {
+                this.Disconnecting(imu, delegateType);
                 return ConnectError.OpenErr;
             }
             // The reset is sent before the read thread starts.

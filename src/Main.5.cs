@@ -61,6 +61,7 @@ namespace ImuLogger
             // Save config form infomation to main form and set it .
             _configSelectedTab = _config.SelectedTab;
             _getAcclRange = _config.AcclRange;  // Acquire accelration range from config form
+            _config.Dispose();
             // The accel range is rechecked only for products that can switch range.
             if (ProductInfo.IsSwitchingRange)
             {

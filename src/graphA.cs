@@ -427,6 +427,13 @@ namespace ImuLogger
         internal void InputData(SensorVal sensorVal)
         {
             //格納
+            // A full buffer drops its oldest sample, as the chart keeps only the newest _acclPoints
+            // anyway.
+            if (_inputCounter == sensorValues.Length)
+            {
+                _inputCounter--;
+                Array.Copy(sensorValues, 1, sensorValues, 0, _inputCounter);
+            }
             sensorValues[_inputCounter] = (SensorVal)sensorVal.Clone();
             _inputCounter++;
 

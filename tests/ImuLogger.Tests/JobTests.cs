@@ -277,6 +277,17 @@ namespace ImuLogger.Tests
                     Assert.Equal(1, h.Get<ComboBox>("CmbImuSelect").SelectedIndex);
                     Assert.Equal(1, Harness.Field<ComboBox>(graphs[2], "cmbImuSelect").SelectedIndex);
                     h.Click("BtnSampling");
+                    // More samples than a graph buffers arrive before its refresh tick.
+                    for (int i = 0; i <= 100; i++)
+                    {
+                        SensorVal sample = new SensorVal { GXDps = i, AXmg = i, RollValue = i };
+                        ((GraphG)graphs[0]).InputData(sample);
+                        ((GraphA)graphs[1]).InputData(sample);
+                        ((GraphE)graphs[2]).InputData(sample);
+                    }
+                    Assert.True(Harness.Pump(() => Harness.Field<Label>(graphs[0], "lbGxDps").Text.StartsWith("100.")
+                        && Harness.Field<Label>(graphs[1], "lbAxMg").Text.StartsWith("100.")
+                        && Harness.Field<Label>(graphs[2], "lblRollDeg").Text.StartsWith("100.")));
                 });
             }
         }
