@@ -211,14 +211,15 @@ namespace ImuLogger
             }
             // Replies drive the scan: each finished slot starts the next slot recursively through
             // ProdIDRead.
+            bool fromLast = IMUIndexforSearch >= 5;
             if (IMUIndexforSearch < 5)
             {
                 IMUIndexforSearch++;
                 ProdIDRead();
             }
-            // Once the index reaches the last slot, every connected port is closed and the mode
-            // saved before the scan is restored.
-            if (IMUIndexforSearch >= 5)
+            // Once the last slot is done, or has no read going on, every connected port is closed
+            // and the mode saved before the scan is restored.
+            if (fromLast || (IMUIndexforSearch >= 5 && !_serials[5].IsOpen()))
             {
                 for (int i = 0; i < _usableItems; i++)
                 {
@@ -791,7 +792,8 @@ namespace ImuLogger
                     }
                 }
                 DisconnectImus(ConnectMode.Sampling);
-                // ProdIDRead resumes from the current IMUIndexforSearch, which is not reset here.
+                // The product information of every slot is read again, from the first.
+                IMUIndexforSearch = 0;
                 ProdIDRead();
             }
         }

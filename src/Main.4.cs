@@ -489,9 +489,9 @@ namespace ImuLogger
             int SetAdd = 0;
             int TMPR = 0;
             f = ImuLib.IniCtrl._sectLog.FilePath;
-            // FilePath is joined without a separator, so it must already end with one. IMU 0 gives
-            // a name starting "DUMP_1_", and an existing file of the same name is overwritten.
-            fileName = f + "DUMP_" + (id + 1).ToString("d") + "_" + Now.ToString("yyMMdd_HHmmss") + ".mot";
+            // The file goes inside the FilePath folder. IMU 0 gives a name starting "DUMP_1_", and
+            // an existing file of the same name is overwritten.
+            fileName = Path.Combine(f, "DUMP_" + (id + 1).ToString("d") + "_" + Now.ToString("yyMMdd_HHmmss") + ".mot");
             string isNG = string.Empty;
             try
             {
@@ -1173,6 +1173,10 @@ namespace ImuLogger
 
                 //開始時刻を迎えた場合
                 if (IniCtrl._sectMeasureControl.StartTime <= System.DateTime.Now) {
+                    // Tried once: a start that fails leaves the wait, and one that works restarts
+                    // the timer.
+                    timElapsed.Tag = "";
+                    timElapsed.Enabled = false;
                     BtnSampling_Click(sender, e);
                     BtnSampling.Enabled = true;
                 }

@@ -237,6 +237,15 @@ namespace ImuLogger.Tests
                     Assert.Equal("Remaining Time :", h.Text("label4"));
                     Assert.True(Harness.Pump(() => h.Text("BtnSampling") == "Start", 3000));
                     Assert.InRange(Samples(h), 150, 260);
+                    // A scheduled start whose port does not open is tried once.
+                    File.Delete(Path.Combine(h.Folder, "COM1"));
+                    IniCtrl._sectMeasureControl.StartControl = true;
+                    IniCtrl._sectMeasureControl.StartTime = DateTime.Now.AddSeconds(1);
+                    tabs.SelectedIndex = 1;
+                    tabs.SelectedIndex = 0;
+                    Harness.Pump(() => false, 2000);
+                    Assert.Equal(new[] { "COM port open error. IMU No1" }, h.Messages);
+                    Assert.True(h.Get<Button>("BtnSampling").Enabled);
                 });
             }
         }
@@ -319,7 +328,8 @@ namespace ImuLogger.Tests
         [Fact]
         public void RegisterDumpWritesBothWindowsAsSRecords()
         {
-            using (Harness h = new Harness())
+            // The folder as the Browse dialog gives it, with no separator at its end.
+            using (Harness h = new Harness(ini => IniCtrl._sectLog.FilePath = "Log"))
             {
                 h.Sim(1);
                 h.Run(() =>
@@ -377,7 +387,7 @@ namespace ImuLogger.Tests
             using (Harness h = new Harness(ini => IniCtrl._sectLog.SaveOn = 0))
             {
                 h.Sim(1);
-                h.OnDialog = form =>
+                Func<Form, bool> dialog = form =>
                 {
                     ComboBox rates = Harness.Field<ComboBox>(form, "cmbDataOutputRate");
                     rates.SelectedIndex = rates.FindStringExact("100");
@@ -386,6 +396,7 @@ namespace ImuLogger.Tests
                     Harness.Field<DateTimePicker>(form, "dtpTime").Value = DateTime.Today.AddHours(8.5);
                     return Harness.Press(form, button);
                 };
+                h.OnDialog = dialog;
                 h.Run(() =>
                 {
                     h.StartIdentified();
@@ -396,6 +407,10 @@ namespace ImuLogger.Tests
                     Assert.Equal(rate == 100 ? "TAP32(Moving-Ave.)" : "TAP16(Moving-Ave.)", h.Text("txTap"));
                     // The start time is the date picker's date at the time picker's time.
                     Assert.Equal(rate == 100 ? DateTime.Today.AddDays(1).AddHours(8.5) : new DateTime(2026, 1, 1), IniCtrl._sectMeasureControl.StartTime);
+                    // Each OK reads the product information again, from the first IMU.
+                    h.OnDialog = dialog;
+                    h.Click("btnConfig");
+                    Assert.True(Harness.Pump(() => h.Sent(1).Count(line => line == "6A 00 00") == (rate == 100 ? 3 : 1)));
                 });
                 // SMPL_CTRL and FILTER_CTRL writes of 100 Sps and TAP32 reach the IMU only on OK.
                 Assert.Equal(rate == 100, h.Sent(1).Contains("85 0A 00") && h.Sent(1).Contains("86 05 00"));
