@@ -140,9 +140,9 @@ namespace ImuLogger
                     _tmpMode = _nowMode;
                 }
                 _nowMode = ConnectMode.ProdIDMode;
-                // A Connecting result of 0 means the port opened. The first request reads address
-                // 0, and Main_ReadEventProdID receives the reply.
-                if ((int)Connecting(IMUIndexforSearch, ConnectMode.ProdIDMode) == 0)
+                // A Connecting result of NoErr means the port opened. The first request reads
+                // address 0, and Main_ReadEventProdID receives the reply.
+                if (Connecting(IMUIndexforSearch, ConnectMode.ProdIDMode) == ConnectError.NoErr)
                 {
                     DeviceController.RequestProdInfo(_serials[IMUIndexforSearch], ProdAddNum);
                 }
@@ -309,7 +309,7 @@ namespace ImuLogger
                 _displayUpdate = 20;
                 // Output rate divided by 20, truncated. For example, 2000 Hz gives 100 and 200 Hz
                 // gives 10. Rates below 20 give 0.
-                _refreshValue = (int)(IniCtrl._sectImuConfig.DataOutputRate / (float)_displayUpdate);
+                _refreshValue = (int)(IniCtrl._sectImuConfig.DataOutputRate / _displayUpdate);
                 timElapsed.Tag = "";
                 timElapsed.Enabled = true;
                 _g.InitChart(100, 5);
@@ -351,7 +351,7 @@ namespace ImuLogger
                     {
                         // TerminationType 0 is a duration in seconds. For example, 10 gives 10 *
                         // 1000 + 50 = 10050 ms after start.
-                        _endTicks = now.AddMilliseconds((double)(IniCtrl._sectMeasureControl.TerminationCondition * 1000L + 50L)).Ticks;
+                        _endTicks = now.AddMilliseconds(IniCtrl._sectMeasureControl.TerminationCondition * 1000L + 50L).Ticks;
                     }
                     else
                     {
@@ -408,8 +408,8 @@ namespace ImuLogger
         }
         private bool WriteHeader()
         {
-            bool flag = true;
-            int num = 0;
+            bool success = true;
+            int extraColumns = 0;
             for (int i = 0; i < _usableItems; i++)
             {
                 if (IniCtrl._sectSerial[i].Connect == 1)
@@ -422,31 +422,31 @@ namespace ImuLogger
                     // for that slot is reused without a new header.
                     if (IniCtrl._sectLog.SaveOn == 1 && _streamFile[i] == null)
                     {
-                        string[] array = null;
+                        string[] header = null;
                         DateTime now = DateTime.Now;
                         // The name is <path>\<yyyyMMdd>_<HHmmss>_<slot+1>.csv. The extension is
                         // .csv even when the delimiter is a tab.
-                        string text = IniCtrl._sectLog.FilePath + "\\" + now.ToString("yyyyMMdd", _cult) + "_" + now.ToString("HHmmss", _cult) + string.Format(_cult, "_{0:D}.csv", i + 1);
+                        string fileName = IniCtrl._sectLog.FilePath + "\\" + now.ToString("yyyyMMdd", _cult) + "_" + now.ToString("HHmmss", _cult) + string.Format(_cult, "_{0:D}.csv", i + 1);
                         if (IniCtrl._sectLog.DevideSamples != 0)
                         {
                             _divideNumber[i] = 1;
                             // In split mode, ".csv" (4 characters) is cut off and a part number is
                             // appended, so "..._1.csv" becomes "..._1_1.csv". The post-increment
                             // leaves _divideNumber at 2 for the next part.
-                            text = text.Substring(0, text.Length - 4) + string.Format(_cult, "_{0:D}.csv", _divideNumber[i]++);
+                            fileName = fileName.Substring(0, fileName.Length - 4) + string.Format(_cult, "_{0:D}.csv", _divideNumber[i]++);
                         }
                         else
                         {
                             _divideNumber[i] = 0;
                         }
                         _fileWriteSamples[i] = 0;
-                        _fileInfo[i] = text;
+                        _fileInfo[i] = fileName;
                         string resultMsg = string.Empty;
                         try
                         {
-                            _streamFile[i] = new StreamWriter(text, false, Encoding.Default);
+                            _streamFile[i] = new StreamWriter(fileName, false, Encoding.Default);
                             ErrorHappen[i] = false;
-                            LogFileName[i] = text;
+                            LogFileName[i] = fileName;
                         }
                         catch (IOException ex)
                         {
@@ -464,82 +464,82 @@ namespace ImuLogger
                         // Later slots get no parser setup.
                         if (!string.IsNullOrEmpty(resultMsg))
                         {
-                            MessageBox.Show(string.Format(_cult, "Create file error.\n{0}\n{1}", text, resultMsg));
-                            flag = false;
+                            MessageBox.Show(string.Format(_cult, "Create file error.\n{0}\n{1}", fileName, resultMsg));
+                            success = false;
                             break;
                         }
                         // Extra data columns: angle/quaternion columns, plus 2 in physical units,
-                        // plus 1 for V340 and G330. Header rows are padded to num + 10 fields, and
-                        // null entries join as empty strings, so the header field count follows
-                        // the data column count.
-                        num = GetColumnNum();
+                        // plus 1 for V340 and G330. Header rows are padded to extraColumns + 10
+                        // fields, and null entries join as empty strings, so the header field
+                        // count follows the data column count.
+                        extraColumns = GetColumnNum();
                         if (IniCtrl._sectLog.Unit == LogUnitType.Physical)
                         {
-                            num += 2;
+                            extraColumns += 2;
                         }
                         if (ProductInfo.ID == ImuProductID.V340 || ProductInfo.ID == ImuProductID.G330)
                         {
-                            num++;
+                            extraColumns++;
                         }
-                        array = _parsers[i].GetLogHeader(LogHeaderType.Entry);
-                        array[1] = now.ToString("yyyy/MM/dd", _cult);
-                        array[3] = now.ToString("HH:mm:ss", _cult);
+                        header = _parsers[i].GetLogHeader(LogHeaderType.Entry);
+                        header[1] = now.ToString("yyyy/MM/dd", _cult);
+                        header[3] = now.ToString("HH:mm:ss", _cult);
                         // In a DateTime format, "0" is copied literally and "ff" gives hundredths
                         // of a second, so this writes something like "0.37".
-                        array[4] = now.ToString("0.ff", _cult);
-                        array[5] = "LoggerVersion:";
-                        array[6] = Assembly.GetExecutingAssembly().GetName().Version.ToString(2);
+                        header[4] = now.ToString("0.ff", _cult);
+                        header[5] = "LoggerVersion:";
+                        header[6] = Assembly.GetExecutingAssembly().GetName().Version.ToString(2);
                         if (ProductInfo.IsAngleOutput || ProductInfo.IsQuaternionOutput)
                         {
-                            array[7] = "Basic Orientation:";
-                            array[8] = BasicOrientation.strAttitude[IniCtrl._sectIMU[i].OriPos];
+                            header[7] = "Basic Orientation:";
+                            header[8] = BasicOrientation.strAttitude[IniCtrl._sectIMU[i].OriPos];
                             if (ProductInfo.IsAngleOutput)
                             {
-                                array[9] = "Angle Mode:";
-                                array[10] = ((ProductInfo.Mode == 0) ? "Inclinometer" : "Euler Angle");
+                                header[9] = "Angle Mode:";
+                                header[10] = ((ProductInfo.Mode == 0) ? "Inclinometer" : "Euler Angle");
                                 if (ProductInfo.IsEKFProfile)
                                 {
-                                    array[11] = "Attitude Motion Profile:";
+                                    header[11] = "Attitude Motion Profile:";
                                     if (ProductInfo.Profile == 1)
                                     {
-                                        array[12] = "mode B";
+                                        header[12] = "mode B";
                                     }
                                     else if (ProductInfo.Profile == 2)
                                     {
-                                        array[12] = "mode C";
+                                        header[12] = "mode C";
                                     }
                                     else
                                     {
-                                        array[12] = "mode A";
+                                        header[12] = "mode A";
                                     }
                                 }
                             }
                         }
-                        if (num > 2)
+                        if (extraColumns > 2)
                         {
-                            string[] array2 = new string[num + 10];
-                            Array.Copy(array, array2, array.Length);
-                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array2));
+                            string[] padded = new string[extraColumns + 10];
+                            Array.Copy(header, padded, header.Length);
+                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, padded));
                         }
                         else
                         {
-                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array));
+                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, header));
                         }
                         // No product info row is written for G330.
                         if (ProductInfo.ID != ImuProductID.G330)
                         {
-                            array = _parsers[i].GetLogHeader(LogHeaderType.ProdInfo);
+                            header = _parsers[i].GetLogHeader(LogHeaderType.ProdInfo);
                             // Bytes 0..7 and 10..17 are written as characters. Bytes 9 then 8 form
                             // four hex digits; for example, 0x01 and 0x2A give "012A".
                             for (int j = 0; j < 8; j++)
                             {
-                                array[1] += ((char)ProdInfoData[i, j]).ToString();
+                                header[1] += ((char)ProdInfoData[i, j]).ToString();
                             }
-                            array[3] += string.Format("{0:X2}", ProdInfoData[i, 9]);
-                            array[3] += string.Format("{0:X2}", ProdInfoData[i, 8]);
+                            header[3] += string.Format("{0:X2}", ProdInfoData[i, 9]);
+                            header[3] += string.Format("{0:X2}", ProdInfoData[i, 8]);
                             for (int k = 10; k < 18; k++)
                             {
-                                array[5] += ((char)ProdInfoData[i, k]).ToString();
+                                header[5] += ((char)ProdInfoData[i, k]).ToString();
                             }
                             // This fixed byte pattern in the first eight bytes is labelled
                             // "prototype", and the two following fields are blanked.
@@ -553,29 +553,29 @@ namespace ImuLogger
                                 ProdInfoData[i, 6] == 170 && 
                                 ProdInfoData[i, 7] == 187)
                             {
-                                array[1] = "prototype";
-                                array[4] = (array[5] = "");
+                                header[1] = "prototype";
+                                header[4] = header[5] = "";
                             }
-                            if (num != 0)
+                            if (extraColumns != 0)
                             {
-                                string[] array9 = new string[num + 10];
-                                Array.Copy(array, array9, array.Length);
-                                _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array9));
+                                string[] padded = new string[extraColumns + 10];
+                                Array.Copy(header, padded, header.Length);
+                                _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, padded));
                             }
                             else
                             {
-                                _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array));
+                                _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, header));
                             }
                         }
-                        string text2 = "No Filter";
-                        string text3 = "1";
+                        string filterType = "No Filter";
+                        string tapNumber = "1";
                         // Parses labels such as "TAP4(Kaiser)" into number "4" and type "Kaiser".
                         // Without a match, "No Filter" and "1" are written.
                         Match match = Regex.Match(IniCtrl._sectImuConfig.Tap, "TAP(?<number>\\d+)\\((?<type>.*)\\)");
                         if (match.Success)
                         {
-                            text2 = match.Groups["type"].Value;
-                            text3 = match.Groups["number"].Value;
+                            filterType = match.Groups["type"].Value;
+                            tapNumber = match.Groups["number"].Value;
                         }
                         if (ProductInfo.ID == ImuProductID.G770PDF || ProductInfo.ID == ImuProductID.G770 && ProductInfo.Version >= 19)
                         {
@@ -588,14 +588,14 @@ namespace ImuLogger
                                 Match match2 = Regex.Match(IniCtrl._sectImuConfig.Tap, "TAP(?<number>\\d+)");
                                 if (match2.Success)
                                 {
-                                    text3 = match2.Groups["number"].Value;
+                                    tapNumber = match2.Groups["number"].Value;
                                 }
                                 if (IniCtrl._sectImuConfig.DataOutputRate == 2000f || IniCtrl._sectImuConfig.DataOutputRate == 400f || IniCtrl._sectImuConfig.DataOutputRate == 80f)
                                 {
                                     Match match3 = Regex.Match(IniCtrl._sectImuConfig.Tap, "SetA:Fc(?<type>\\d+)");
                                     if (match3.Success)
                                     {
-                                        text2 = "Fc" + match3.Groups["type"].Value + "-Kaiser8";
+                                        filterType = "Fc" + match3.Groups["type"].Value + "-Kaiser8";
                                     }
                                 }
                                 else
@@ -603,92 +603,92 @@ namespace ImuLogger
                                     Match match4 = Regex.Match(IniCtrl._sectImuConfig.Tap, "SetB:Fc(?<type>\\d+)");
                                     if (match4.Success)
                                     {
-                                        text2 = "Fc" + match4.Groups["type"].Value + "-Kaiser8";
+                                        filterType = "Fc" + match4.Groups["type"].Value + "-Kaiser8";
                                     }
                                 }
                             }
                         }
-                        string value = "";
+                        string scaleSuffix = "";
                         // Gyro and accel scale factors get "/2^16" in 32-bit format. The angle
                         // factor has its own flag below.
                         if (ProductInfo.IsFormat32bit)
                         {
-                            value = "/2^16";
+                            scaleSuffix = "/2^16";
                         }
-                        array = _parsers[i].GetLogHeader(LogHeaderType.Config);
-                        array[1] = IniCtrl._sectSerial[i].Port.ToString(_cult);
-                        array[3] = IniCtrl._sectImuConfig.DataOutputRate.ToString(_cult);
-                        array[5] = text2.ToString(_cult);
-                        array[7] = text3.ToString(_cult);
-                        if (num != 0)
+                        header = _parsers[i].GetLogHeader(LogHeaderType.Config);
+                        header[1] = IniCtrl._sectSerial[i].Port.ToString(_cult);
+                        header[3] = IniCtrl._sectImuConfig.DataOutputRate.ToString(_cult);
+                        header[5] = filterType;
+                        header[7] = tapNumber;
+                        if (extraColumns != 0)
                         {
-                            string[] array10 = new string[num + 10];
-                            Array.Copy(array, array10, array.Length);
-                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array10));
+                            string[] padded = new string[extraColumns + 10];
+                            Array.Copy(header, padded, header.Length);
+                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, padded));
                         }
                         else
                         {
-                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array));
+                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, header));
                         }
-                        string value2 = "";
+                        string angleScaleSuffix = "";
                         if (ProductInfo.IsFormat32bitEuler)
                         {
-                            value2 = "/2^16";
+                            angleScaleSuffix = "/2^16";
                         }
-                        array = _parsers[i].GetLogHeader(LogHeaderType.Scaling);
+                        header = _parsers[i].GetLogHeader(LogHeaderType.Scaling);
                         if (IniCtrl._sectLog.Unit == LogUnitType.Scale)
                         {
                             if (IniCtrl._sectDisplay.UnitGyro == IniCtrl._sectDisplay.GyroUnitType[1])
                             {
-                                array[0] = _gyrolabel[1];
+                                header[0] = _gyrolabel[1];
                             }
                             if (IniCtrl._sectDisplay.UnitAccl == IniCtrl._sectDisplay.AcclUnitType[1])
                             {
-                                array[2] = _accllabel[1];
+                                header[2] = _accllabel[1];
                             }
-                            array[1] = lblGyroScaleFactor.Text + value;
-                            array[3] = lblAcclScaleFactor.Text + value;
+                            header[1] = lblGyroScaleFactor.Text + scaleSuffix;
+                            header[3] = lblAcclScaleFactor.Text + scaleSuffix;
                             if (ProductInfo.IsAngleOutput)
                             {
                                 if (IniCtrl._sectDisplay.UnitEuler == IniCtrl._sectDisplay.EulerUnitType[1])
                                 {
-                                    array[4] = _attitudelabel[1];
-                                    array[5] = "0.00012207" + value2;
+                                    header[4] = _attitudelabel[1];
+                                    header[5] = "0.00012207" + angleScaleSuffix;
                                 }
                                 else
                                 {
-                                    array[4] = _attitudelabel[0];
-                                    array[5] = "0.00699411" + value2;
+                                    header[4] = _attitudelabel[0];
+                                    header[5] = "0.00699411" + angleScaleSuffix;
                                 }
                             }
                         }
                         else
                         {
                             // Physical units need no scale labels, so those fields are cleared.
-                            array[0] = "";
-                            array[2] = "";
+                            header[0] = "";
+                            header[2] = "";
                         }
-                        if (num != 0)
+                        if (extraColumns != 0)
                         {
-                            string[] array11 = new string[num + 10];
-                            Array.Copy(array, array11, array.Length);
-                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array11));
-                        }
-                        else
-                        {
-                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array));
-                        }
-                        array = _parsers[i].GetLogHeader(LogHeaderType.Comment);
-                        array[1] = IniCtrl._sectLog.Comment;
-                        if (num != 0)
-                        {
-                            string[] array12 = new string[num + 10];
-                            Array.Copy(array, array12, array.Length);
-                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array12));
+                            string[] padded = new string[extraColumns + 10];
+                            Array.Copy(header, padded, header.Length);
+                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, padded));
                         }
                         else
                         {
-                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array));
+                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, header));
+                        }
+                        header = _parsers[i].GetLogHeader(LogHeaderType.Comment);
+                        header[1] = IniCtrl._sectLog.Comment;
+                        if (extraColumns != 0)
+                        {
+                            string[] padded = new string[extraColumns + 10];
+                            Array.Copy(header, padded, header.Length);
+                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, padded));
+                        }
+                        else
+                        {
+                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, header));
                         }
                         if (IniCtrl._sectLog.Unit == LogUnitType.Scale)
                         {
@@ -696,58 +696,58 @@ namespace ImuLogger
                             // filter variant.
                             if (IniCtrl._sectIMU[i].OriPos == 0)
                             {
-                                array = _parsers[i].GetLogHeader(LogHeaderType.ScaleHeaderBase);
+                                header = _parsers[i].GetLogHeader(LogHeaderType.ScaleHeaderBase);
                             }
                             else
                             {
-                                array = _parsers[i].GetLogHeader(LogHeaderType.ScaleHeaderFilter);
+                                header = _parsers[i].GetLogHeader(LogHeaderType.ScaleHeaderFilter);
                             }
                             // ResetCount replaces a column counted from the end, as set by
                             // getResetCountOffset. G366PDG0 and G366PDG1 never get it.
                             if (ProductInfo.ID != ImuProductID.G366PDG0 && ProductInfo.ID != ImuProductID.G366PDG1 && IniCtrl._sectImuConfig.ResetCount == "ResetCount")
                             {
-                                array[array.Length - getResetCountOffset()] = "ResetCount";
+                                header[header.Length - getResetCountOffset()] = "ResetCount";
                             }
-                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array));
+                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, header));
                         }
                         else
                         {
                             if (IniCtrl._sectIMU[i].OriPos == 0)
                             {
-                                array = _parsers[i].GetLogHeader(LogHeaderType.PhysicalHeaderBase);
+                                header = _parsers[i].GetLogHeader(LogHeaderType.PhysicalHeaderBase);
                             }
                             else
                             {
-                                array = _parsers[i].GetLogHeader(LogHeaderType.PhysicalHeaderFilter);
+                                header = _parsers[i].GetLogHeader(LogHeaderType.PhysicalHeaderFilter);
                             }
-                            array[2] += "[" + IniCtrl._sectDisplay.UnitGyro + "]";
-                            array[3] += "[" + IniCtrl._sectDisplay.UnitGyro + "]";
-                            array[4] += "[" + IniCtrl._sectDisplay.UnitGyro + "]";
-                            array[5] += "[" + IniCtrl._sectDisplay.UnitAccl + "]";
-                            array[6] += "[" + IniCtrl._sectDisplay.UnitAccl + "]";
-                            array[7] += "[" + IniCtrl._sectDisplay.UnitAccl + "]";
-                            array[8] += "[" + IniCtrl._sectDisplay.UnitAccl + "]";
-                            if (num == 5 || num > 6)
+                            header[2] += "[" + IniCtrl._sectDisplay.UnitGyro + "]";
+                            header[3] += "[" + IniCtrl._sectDisplay.UnitGyro + "]";
+                            header[4] += "[" + IniCtrl._sectDisplay.UnitGyro + "]";
+                            header[5] += "[" + IniCtrl._sectDisplay.UnitAccl + "]";
+                            header[6] += "[" + IniCtrl._sectDisplay.UnitAccl + "]";
+                            header[7] += "[" + IniCtrl._sectDisplay.UnitAccl + "]";
+                            header[8] += "[" + IniCtrl._sectDisplay.UnitAccl + "]";
+                            if (extraColumns == 5 || extraColumns > 6)
                             {
-                                array[11] += "[" + IniCtrl._sectDisplay.UnitEuler + "]";
-                                array[12] += "[" + IniCtrl._sectDisplay.UnitEuler + "]";
+                                header[11] += "[" + IniCtrl._sectDisplay.UnitEuler + "]";
+                                header[12] += "[" + IniCtrl._sectDisplay.UnitEuler + "]";
                                 // Column 13 gets a unit only when Mode is not 0. In inclinometer
                                 // mode it is written bare.
                                 if (ProductInfo.Mode != 0)
                                 {
-                                    array[13] += "[" + IniCtrl._sectDisplay.UnitEuler + "]";
+                                    header[13] += "[" + IniCtrl._sectDisplay.UnitEuler + "]";
                                 }
                             }
                             if (ProductInfo.ID != ImuProductID.G366PDG0 && ProductInfo.ID != ImuProductID.G366PDG1 && IniCtrl._sectImuConfig.ResetCount == "ResetCount")
                             {
-                                array[array.Length - getResetCountOffset()] = "ResetCount";
+                                header[header.Length - getResetCountOffset()] = "ResetCount";
                             }
-                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, array));
+                            _streamFile[i].WriteLine(string.Join(_parsers[i].Kugiri, header));
                         }
                     }
                 }
             }
-            return flag;
+            return success;
         }
         private void EnabledButtons(ConnectMode cType, bool status)
         {
@@ -825,7 +825,7 @@ namespace ImuLogger
             GetDataOutputRateInfo(out DataOutputRateValue, out DataOutputRateCommand);
             for (byte i = 0; i < DataOutputRateValue.Length; i++)
             {
-                if ((double)p == DataOutputRateValue[i])
+                if (p == DataOutputRateValue[i])
                 {
                     result = DataOutputRateCommand[i];
                 }
