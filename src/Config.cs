@@ -529,7 +529,7 @@ namespace ImuLogger
                 grpBasicOrientations.Visible = true;
                 // The orientation boxes can be edited only while attitude output is on;
                 // TempUpdateDataOutputRateComboboxItems toggles this later.
-                panelBasicOrientation.Enabled = (ProductInfo.IsEuler ? true : false);
+                panelBasicOrientation.Enabled = ProductInfo.IsEuler;
                 chkAngle.Checked = ProductInfo.IsAngleOutput;
                 chkQuaternion.Checked = ProductInfo.IsQuaternionOutput;
                 // Mode must be 0 or 1, Profile 0 to 2, and the flag order must match the items; an
@@ -538,9 +538,7 @@ namespace ImuLogger
                 cmbEulerDataFormat.SelectedIndex = ProductInfo.IsFormat32bitEuler ? 1 : 0;
                 cmbProfile.SelectedIndex = ProductInfo.Profile;
 
-                // The literal 6 must stay equal to IMU_NUM, since the control arrays have IMU_NUM
-                // entries.
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < IMU_NUM; i++)
                 {
                     // OriPos must be a valid index into BasicOrientation.strAttitude.
                     _cmbBasicOrientation[i].SelectedIndex = IniCtrl._sectIMU[i].OriPos;
@@ -878,7 +876,7 @@ namespace ImuLogger
             {
                 // Orientation is saved only when the attitude column exists; otherwise the stored
                 // values are left as they were.
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < IMU_NUM; i++)
                 {
                     IniCtrl._sectIMU[i].OriPos = _cmbBasicOrientation[i].SelectedIndex;
                 }
@@ -891,7 +889,7 @@ namespace ImuLogger
             ProductInfo.Mode = cmbAngleOutput.SelectedIndex;
             ProductInfo.IsAngleOutput = chkAngle.Checked;
             ProductInfo.IsQuaternionOutput = chkQuaternion.Checked;
-            ProductInfo.IsFormat32bitEuler = cmbEulerDataFormat.SelectedIndex == 1 ? true : false;
+            ProductInfo.IsFormat32bitEuler = cmbEulerDataFormat.SelectedIndex == 1;
             ProductInfo.Profile = cmbProfile.SelectedIndex;
 
             // Trims the rate list to what the current checkboxes allow before reading it. An
@@ -1176,7 +1174,7 @@ namespace ImuLogger
             this.cmbAcclRange.Enabled = status;
             if (IniCtrl._sectionModel.Euler == LogEnableDisableType.ON)
             {
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < IMU_NUM; i++)
                 {
                     _cmbBasicOrientation[i].Enabled = status;
                 }

@@ -39,7 +39,7 @@ namespace ImuLogger
                 // model name. Only ports with Connect == 1 are filled in, and the other entries
                 // are left as they are.
                 byte[] Buf = new byte[8];
-                for (int port = 0; port < 6; port++)
+                for (int port = 0; port < IMU_NUM; port++)
                 {
                     if (IniCtrl._sectSerial[port].Connect == 1)
                     {

@@ -35,7 +35,7 @@ namespace ImuLogger
                         {
                             // Renamed only after the stream is closed. "log.csv" becomes
                             // "log_E.csv".
-                            System.IO.File.Move(_fileInfo[imu], _fileInfo[imu].ToString().Substring(0, _fileInfo[imu].Length - 4) + "_E.csv");
+                            System.IO.File.Move(_fileInfo[imu], _fileInfo[imu].Substring(0, _fileInfo[imu].Length - 4) + "_E.csv");
                         }
                         // 20230626 <-#46765対応
                     }
@@ -109,7 +109,7 @@ namespace ImuLogger
 
             // The radio buttons mirror the configured connections for all six slots, whether or
             // not they are usable.
-            for (int imu = 0; imu < 6;imu++)
+            for (int imu = 0; imu < IMU_NUM; imu++)
             {
                 if (ImuLib.IniCtrl._sectSerial[imu].Connect == 1)
                 {
@@ -124,7 +124,7 @@ namespace ImuLogger
             // FinishCalibrationTest re-enables the buttons with the same mode.
             this.EnabledButtons(cType, false);
 
-            for (int imu = 0; imu < 6; imu++)
+            for (int imu = 0; imu < IMU_NUM; imu++)
             {
                 this._calibrationTestStatus[imu] = CalibrationTestStatus.Init;
                 switch (cType)
@@ -920,7 +920,7 @@ namespace ImuLogger
                 {
                     // The stream is closed first so the file can be renamed. Cutting 4 characters
                     // removes ".csv": "log_3.csv" becomes "log_3_E.csv".
-                    System.IO.File.Move(_fileInfo[id], _fileInfo[id].ToString().Substring(0, _fileInfo[id].Length - 4) + "_E.csv");
+                    System.IO.File.Move(_fileInfo[id], _fileInfo[id].Substring(0, _fileInfo[id].Length - 4) + "_E.csv");
                     ErrorHappen[id] = false;
                 }
                 // 20230626 <-#46765対応
@@ -955,9 +955,7 @@ namespace ImuLogger
             // thread and blocks the reader until it returns.
             if ( this.txSamples.InvokeRequired )
             {
-                Main_ReadEventCallback d = new Main_ReadEventCallback(Main_ReadEvent);
-                object[] objArray2 = new object[] { id, msg, length };
-                base.Invoke(d, objArray2);
+                Invoke(new Main_ReadEventCallback(Main_ReadEvent), new object[] { id, msg, length });
             }
             else
             {

@@ -70,7 +70,7 @@ namespace ImuLogger
                     #region Serial classのインスタンスを6つ生成する
                     // All six slots are filled regardless of ConnectNumber, because later loops
                     // index every port up to six.
-                    for (int portNo = 0; portNo < 6; portNo++)
+                    for (int portNo = 0; portNo < IMU_NUM; portNo++)
                     {
                         _serials[portNo] = new Serial(portNo);
                         _parsers[portNo] = new Parser();
@@ -241,7 +241,7 @@ namespace ImuLogger
 
                     // Controls for ports at or beyond ConnectNumber are hidden, while the arrays
                     // always hold six.
-                    for (int i = 0; i < 6; i++)
+                    for (int i = 0; i < IMU_NUM; i++)
                     {
                         bool bEnable;
 
@@ -261,7 +261,7 @@ namespace ImuLogger
                     GrpEuler.Visible = false;
                     BtnEuler.Visible = false;
                     groupBox15.Height = NORMAL_MEASURE_HEIGHT;
-                    grpSamplingControl.Width = (int)NORMAL_CONTROL_WIDTH;
+                    grpSamplingControl.Width = NORMAL_CONTROL_WIDTH;
 
                     // On failure the setting fields show "-" and the second tab is selected.
                     if (!ExecuteImuSetting())
@@ -273,7 +273,7 @@ namespace ImuLogger
                         // ErrorMessageNoIMU is used as a format string, so literal braces in it
                         // must be doubled.
                         MessageBox.Show(String.Format(_cult, ErrorMessageNoIMU), string.Empty,
-                                        MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0);
+                                        MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, 0);
                     }
                     else
                     {
@@ -286,7 +286,7 @@ namespace ImuLogger
             catch (Exception ex)
             {
                 MessageBox.Show(String.Format(_cult, "Application Start error.\n{0}", ex.Message), string.Empty,
-                                MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0);
+                                MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, 0);
                 this.Close();
             }
             finally
@@ -555,7 +555,7 @@ namespace ImuLogger
 
                 for (int i = 0; i < _usableItems; i++)
                 {
-                    if (Connecting(i, ConnectMode.ImuSetting) == 0)
+                    if (Connecting(i, ConnectMode.ImuSetting) == ConnectError.NoErr)
                     {
                         _connectedImuNo = i;
                         FirstConnectIMU = i;
@@ -819,7 +819,7 @@ namespace ImuLogger
 
                     // Controllers for all six ports are rebuilt only here, after ProductInfo.ID is
                     // set, replacing the DeviceController_Minimum instances used for detection.
-                    for (int i = 0; i < 6; i++)
+                    for (int i = 0; i < IMU_NUM; i++)
                     {
                         _deviceControllers[i] =
                             DeviceController.CreateDeviceController(_serials[i]);
@@ -884,10 +884,10 @@ namespace ImuLogger
 
             else if (_imuSettingStatus == ImuSettingStatus.EkfCtrlDone)
             {
-                ProductInfo.IsEuler = ((_getEkfOutput & 0x04) == 0x00) ? false : true;              //Euler格納
-                ProductInfo.Mode = ((_getEkfOutput & 0x08) == 0x00) ? 0 : 1;
-                ProductInfo.IsAngleOutput = ((_getBurstOutput & 0x01) == 0x00) ? false : true;          //3軸角度・四元数フラグ
-                ProductInfo.IsQuaternionOutput = ((_getBurstOutput & 0x02) == 0x00) ? false : true; //3軸角度・四元数フラグ
+                ProductInfo.IsEuler = (_getEkfOutput & EKF_OUTPUT_ENABLE_BIT) != 0x00;              //Euler格納
+                ProductInfo.Mode = ((_getEkfOutput & EKF_OUTPUT_MODE_BIT) == 0x00) ? 0 : 1;
+                ProductInfo.IsAngleOutput = (_getBurstOutput & EKF_OUTPUT_ANGLE_BIT) != 0x00;          //3軸角度・四元数フラグ
+                ProductInfo.IsQuaternionOutput = (_getBurstOutput & EKF_OUTPUT_QUATERNION_BIT) != 0x00; //3軸角度・四元数フラグ
 
                 // Quaternion output is kept only when the Special option is set or the model has
                 // an EKF profile. Otherwise it is cleared even if register bit 0x02 is set.
@@ -907,7 +907,7 @@ namespace ImuLogger
                 ProductInfo.IsEuler = ProductInfo.IsAngleOutput || ProductInfo.IsQuaternionOutput;
                 // Either of the two low bits of burst control 2 selects 32-bit Euler data, so
                 // 0x01, 0x02 and 0x03 all give true.
-                ProductInfo.IsFormat32bitEuler = ((_getBurstBitLength & 0x03) == 0x00) ? false : true;
+                ProductInfo.IsFormat32bitEuler = (_getBurstBitLength & EKF_OUTPUT_LENGTH_BIT) != 0x00;
 
                 // Only EKF-profile models read the attitude profile. Otherwise the chain goes
                 // straight to product info.
@@ -989,7 +989,7 @@ namespace ImuLogger
             // Message is used as a format string, so a literal brace in it must be doubled or
             // Format throws.
             MessageBox.Show(String.Format(_cult, Message), string.Empty,
-                           MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0);
+                           MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, 0);
         }
         #endregion
 
@@ -1000,15 +1000,15 @@ namespace ImuLogger
         private bool checkMultiIMUConnect()
         {
             bool connectMultiIMU = true;
-            // The value 6 marks that no connected port has been found yet. The first one found
+            // IMU_NUM marks that no connected port has been found yet. The first one found
             // becomes the reference.
-            int checkTemp = 6;
+            int checkTemp = IMU_NUM;
 
-            for (int i = 0x00; i < 6; i++)
+            for (int i = 0x00; i < IMU_NUM; i++)
             {
                 if (IniCtrl._sectSerial[i].Connect == 1)
                 {
-                    if (checkTemp == 6)
+                    if (checkTemp == IMU_NUM)
                     {
                         checkTemp = i;
                     }
@@ -1041,7 +1041,7 @@ namespace ImuLogger
         {
             bool checkData = true;
 
-            for (int n = 0; n < 6; n++)
+            for (int n = 0; n < IMU_NUM; n++)
             {
                 if (IniCtrl._sectSerial[n].Connect == 1)
                 {
