@@ -205,8 +205,6 @@ namespace ImuLogger
         public static void RequestDetectModel(Serial serial)
         {
             DeviceController_Minimum devCon = new DeviceController_Minimum();
-            byte[] readCmd = new byte[3];
-
             devCon._serial = serial;
             devCon._window = 0xFF;
             devCon.SendImuVER();
@@ -219,8 +217,6 @@ namespace ImuLogger
         public static void RequestDetectModelG330G366(Serial serial)
         {
             DeviceController_Minimum devCon = new DeviceController_Minimum();
-            byte[] readCmd = new byte[3];
-
             devCon._serial = serial;
             devCon._window = 0xFF;
             devCon.SendReadSwitchingG330G366();
@@ -229,8 +225,6 @@ namespace ImuLogger
         public static void RequestDetectProdId(Serial serial)
         {
             DeviceController_Minimum devCon = new DeviceController_Minimum();
-            byte[] readCmd = new byte[3];
-
             devCon._serial = serial;
             devCon._window = 0xFF;
             devCon.SendImuPRODID2();
@@ -242,8 +236,6 @@ namespace ImuLogger
         public static void RequestProdInfo(Serial serial, byte index)
         {
             DeviceController_Minimum devCon = new DeviceController_Minimum();
-            byte[] readCmd = new byte[3];
-
             devCon._serial = serial;
             devCon._window = 0xFF;
             devCon.SendImuPRODInfo(index);
@@ -251,8 +243,6 @@ namespace ImuLogger
         public static void RequestG364DetectProdId(Serial serial)
         {
             DeviceController_Minimum devCon = new DeviceController_Minimum();
-            byte[] readCmd = new byte[3];
-
             devCon._serial = serial;
             devCon._window = 0xFF;
             devCon.SendImuPRODID4();

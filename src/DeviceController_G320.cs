@@ -208,7 +208,7 @@ namespace ImuLogger {
 			}
 
 			// BURST出力設定
-			byte tempLow = ( byte )( 0x60 | 0x10 );  // temp_out
+			byte tempLow = 0x60 | 0x10;  // temp_out
 			if( ProductInfo.IsAngleOutput ) {
 				tempLow |= 0x01;                     // delta_angle
 			}
@@ -350,7 +350,7 @@ namespace ImuLogger {
 			// 「読み出し要求」 か 「書き出し要求」 の最上位ビットを0/1をする
 			if( bWrite ) {
 				// 0x03 | 0x80 = 0x83. Without the top bit, the frame is a read of MODE_CTRL.
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand( msg );
 		}
@@ -369,7 +369,7 @@ namespace ImuLogger {
 
 			// 「読み出し要求」 か 「書き出し要求」 の最上位ビットを0/1をする
 			if( bWrite ) {
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand_Wait_ZERO( msg );
 		}
@@ -443,7 +443,7 @@ namespace ImuLogger {
 
 			// 読み込むか、書き込むか
 			if( bWrite ) {
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand( msg );
 		}
@@ -465,7 +465,7 @@ namespace ImuLogger {
 
 			// 「読み出し要求」 か 「書き出し要求」 の最上位ビットを0/1をする
 			if( bWrite ) {
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand( msg );
 		}
@@ -526,7 +526,7 @@ namespace ImuLogger {
 			}
 			// 「読み出し要求」 か 「書き出し要求」 の最上位ビットを0/1をする
 			if( bWrite ) {
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand( msg );
 		}
@@ -561,7 +561,7 @@ namespace ImuLogger {
 
 			// 「読み出し要求」 か 「書き出し要求」 の最上位ビットを0/1をする
 			if( bWrite ) {
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand( msg );
 		}
@@ -594,7 +594,7 @@ namespace ImuLogger {
 
 			// 「読み出し要求」 か 「書き出し要求」 の最上位ビットを0/1をする
 			if( bWrite ) {
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand( msg );
 		}
@@ -616,7 +616,7 @@ namespace ImuLogger {
 
 			// 「読み出し要求」 か 「書き出し要求」 の最上位ビットを0/1をする
 			if( bWrite ) {
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand( msg );
 		}
@@ -648,7 +648,7 @@ namespace ImuLogger {
 
 			// 「読み出し要求」 か 「書き出し要求」 の最上位ビットを0/1をする
 			if( bWrite ) {
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand( msg );
 		}
@@ -680,7 +680,7 @@ namespace ImuLogger {
 			}
 			// 「読み出し要求」 か 「書き出し要求」 の最上位ビットを0/1をする
 			if( bWrite ) {
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand( msg );
 		}
@@ -715,7 +715,7 @@ namespace ImuLogger {
 
 			// 「読み出し要求」 か 「書き出し要求」 の最上位ビットを0/1をする
 			if( bWrite ) {
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand( msg );
 		}
@@ -751,7 +751,7 @@ namespace ImuLogger {
 
 			// 「読み出し要求」 か 「書き出し要求」 の最上位ビットを0/1をする
 			if( bWrite ) {
-				msg[ 0 ] |= ( byte )0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
+				msg[ 0 ] |= 0x80;            // 最上位ビットを1にして、相手（IMU)に書き込みの命令をする（リードもある
 			}
 			SendImuCommand( msg );
 		}

@@ -112,7 +112,7 @@ namespace ImuLogger
             // Only the low three bits of tap are sent, so 9 becomes 1. ReadImuMODE_CTRL applies
             // the same mask on readback.
             tap = (byte)(tap & 0x07);
-            SendImuMODE_CTRL(false, (byte)tap, true);
+            SendImuMODE_CTRL(false, tap, true);
             SendImuCOUNT_CTRL(0x01, true);
             SendImuUART_CTRL(false, 0x01, true);
         }

@@ -279,7 +279,7 @@ namespace ImuLogger
             // idx runs 0 to 4 while the slider stays between 1 and 5. Value 5 gives 32767/1 and a
             // range of ±40000. Value 1 gives 32767/256 = 127 in integer division, which becomes
             // ±200.
-            Round2Integer((int)(32767 / _chartAcclVerScale[idx]), out int omax, out int omin);
+            Round2Integer(32767 / _chartAcclVerScale[idx], out int omax, out int omin);
             chartAccl.ChartAreas[0].AxisY.Maximum = omax;
             chartAccl.ChartAreas[0].AxisY.Minimum = omin;
             // This gives four grid steps on each side of zero, e.g. 10000 for ±40000.
@@ -448,7 +448,7 @@ namespace ImuLogger
         private void trkBarAccl_Scroll(object sender, EventArgs e)
         {
             int idx = trkBarAccl.Maximum - trkBarAccl.Value;
-            Round2Integer((int)(32767 / _chartAcclVerScale[idx]), out int omax, out int omin);
+            Round2Integer(32767 / _chartAcclVerScale[idx], out int omax, out int omin);
             chartAccl.ChartAreas[0].AxisY.Maximum = omax;
             chartAccl.ChartAreas[0].AxisY.Minimum = omin;
             chartAccl.ChartAreas[0].AxisY.Interval = omax / 4;

@@ -98,7 +98,7 @@ namespace ImuLogger
 			chartGyro.BorderSkin.PageColor = System.Drawing.Color.FromArgb(66, 66, 66);
 
 			chartGyro.ChartAreas[0].BackColor = Color.Black;
-			chartGyro.ChartAreas[0].BorderColor = @Color.Yellow;
+			chartGyro.ChartAreas[0].BorderColor = Color.Yellow;
 			chartGyro.ChartAreas[0].CursorX.AutoScroll = false;
 			chartGyro.ChartAreas[0].CursorX.LineColor = Color.White;
 			chartGyro.ChartAreas[0].CursorY.LineColor = Color.White;
@@ -131,29 +131,29 @@ namespace ImuLogger
 			this.chartGyro.Series.Add(new Series());
 			this.chartGyro.Series.Add(new Series());
 			this.chartGyro.Series[0].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
-			this.chartGyro.Series[0].MarkerBorderWidth = ((int)(3));
+			this.chartGyro.Series[0].MarkerBorderWidth = 3;
 			this.chartGyro.Series[0].BackSecondaryColor = System.Drawing.Color.Black;
 			this.chartGyro.Series[0].BorderColor = System.Drawing.Color.FromArgb(66, 66, 66);
 			this.chartGyro.Series[0].Color = System.Drawing.Color.Red;
-			this.chartGyro.Series[0].BorderWidth = ((int)(2));
+			this.chartGyro.Series[0].BorderWidth = 2;
 			//
 			// Series2
 			//
 			this.chartGyro.Series[1].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
-			this.chartGyro.Series[1].MarkerBorderWidth = ((int)(3));
+			this.chartGyro.Series[1].MarkerBorderWidth = 3;
 			this.chartGyro.Series[1].BackSecondaryColor = System.Drawing.Color.Black;
 			this.chartGyro.Series[1].BorderColor = System.Drawing.Color.FromArgb(66, 66, 66);
 			this.chartGyro.Series[1].Color = System.Drawing.Color.FromArgb(0, 255, 0);
-			this.chartGyro.Series[1].BorderWidth = ((int)(2));
+			this.chartGyro.Series[1].BorderWidth = 2;
 			//
 			// Series3
 			//
 			this.chartGyro.Series[2].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
-			this.chartGyro.Series[2].MarkerBorderWidth = ((int)(3));
+			this.chartGyro.Series[2].MarkerBorderWidth = 3;
 			this.chartGyro.Series[2].BackSecondaryColor = System.Drawing.Color.Black;
 			this.chartGyro.Series[2].BorderColor = System.Drawing.Color.FromArgb(66, 66, 66);
 			this.chartGyro.Series[2].Color = System.Drawing.Color.Blue;
-			this.chartGyro.Series[2].BorderWidth = ((int)(2));
+			this.chartGyro.Series[2].BorderWidth = 2;
 
 			pbOverRangeGx.Image = Properties.Resources.InRange;
 			pbOverRangeGy.Image = Properties.Resources.InRange;
@@ -164,8 +164,7 @@ namespace ImuLogger
 			cmbImuSelect.DropDownStyle = ComboBoxStyle.DropDownList;
 			for (int i = 0; i < ImuLib.IniCtrl._sectSerialConfig.ConnectNumber; i++)
 			{
-				string ss = string.Format(_cult, "IMU{0:D}", i + 1);
-				cmbImuSelect.Items.Add(ss);
+				cmbImuSelect.Items.Add(string.Format(_cult, "IMU{0:D}", i + 1));
 			}
 			// Needs at least one connected IMU, because index 0 on an empty list throws.
 			// _boverrange has IMU_NUM slots, so ConnectNumber is expected to be 6 or fewer.
@@ -216,11 +215,11 @@ namespace ImuLogger
 			// _chartGyroVerScale. Value 5 picks scale 1, which is the widest range.
 			Int32 index = trkBarGyro.Maximum - trkBarGyro.Value;
 			Round2Integer(32767/ (int)_chartGyroVerScale[index], out Int32 scaleMax, out Int32 scaleMin);
-			chartGyro.ChartAreas[0].AxisY.Maximum = (double)scaleMax;
-			chartGyro.ChartAreas[0].AxisY.Minimum = (double)scaleMin;
+			chartGyro.ChartAreas[0].AxisY.Maximum = scaleMax;
+			chartGyro.ChartAreas[0].AxisY.Minimum = scaleMin;
 			// Integer division gives four grid steps per half, so 40000 gives 10000.
-			chartGyro.ChartAreas[0].AxisY.Interval = (double)(scaleMax / 4);
-			chartGyro.ChartAreas[0].AxisX.Maximum = (double)gyroPoints;
+			chartGyro.ChartAreas[0].AxisY.Interval = scaleMax / 4;
+			chartGyro.ChartAreas[0].AxisX.Maximum = gyroPoints;
 			chartGyro.ChartAreas[0].AxisX.Minimum = 0.0;
 
 			lbGxDpsUnit.Text = UnitGyro;
@@ -236,7 +235,7 @@ namespace ImuLogger
 		/// </summary>
 		static void Round2Integer(int max, out Int32 rangeMax, out Int32 rangeMin)
 		{
-			UInt32 temp = (UInt32)Math.Log10((double)max);
+			UInt32 temp = (UInt32)Math.Log10(max);
 			UInt32 width = (UInt32)(max / Math.Pow(10D, temp));
 			if ( ((UInt32)max % (UInt32)(Math.Pow(10D, temp)) != 0) || (width == 9) )
 			{
@@ -354,9 +353,9 @@ namespace ImuLogger
 		{
 			Int32 index = trkBarGyro.Maximum - trkBarGyro.Value;
 			Round2Integer(32767 / (int)_chartGyroVerScale[index], out Int32 rangeMax, out Int32 rangeMin);
-			chartGyro.ChartAreas[0].AxisY.Maximum = (double)rangeMax;
-			chartGyro.ChartAreas[0].AxisY.Minimum = (double)rangeMin;
-			chartGyro.ChartAreas[0].AxisY.Interval = (double)(rangeMax / 4);
+			chartGyro.ChartAreas[0].AxisY.Maximum = rangeMax;
+			chartGyro.ChartAreas[0].AxisY.Minimum = rangeMin;
+			chartGyro.ChartAreas[0].AxisY.Interval = rangeMax / 4;
 		}
 
 		private void cmbImuSelect_SelectionChangeCommitted(object sender, EventArgs e)
