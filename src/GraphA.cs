@@ -152,8 +152,7 @@ namespace ImuLogger
             // requires at least one entry.
             for (int i = 0; i < IniCtrl._sectSerialConfig.ConnectNumber; i++)
             {
-                var strIMU = string.Format(_cult, "IMU{0:D}", i + 1);
-                cmbImuSelect.Items.Add(strIMU);
+                cmbImuSelect.Items.Add(string.Format(_cult, "IMU{0:D}", i + 1));
             }
             cmbImuSelect.SelectedIndex = _iSelectImu;
 
@@ -402,12 +401,12 @@ namespace ImuLogger
                 OverRange |= bCheckOverRange(sensorValues[i]);
             }
             // This is valid because the early return guarantees at least one stored sample.
-            int _last = _inputCounter - 1;
+            int lastIdx = _inputCounter - 1;
 
-            lbAxMg.Text = sensorValues[_last].AXmg.ToString(_acclKetaFormat, _cult);
-            lbAyMg.Text = sensorValues[_last].AYmg.ToString(_acclKetaFormat, _cult);
-            lbAzMg.Text = sensorValues[_last].AZmg.ToString(_acclKetaFormat, _cult);
-            lbAtotal.Text = sensorValues[_last].ATotal.ToString(_acclKetaFormat, _cult);
+            lbAxMg.Text = sensorValues[lastIdx].AXmg.ToString(_acclKetaFormat, _cult);
+            lbAyMg.Text = sensorValues[lastIdx].AYmg.ToString(_acclKetaFormat, _cult);
+            lbAzMg.Text = sensorValues[lastIdx].AZmg.ToString(_acclKetaFormat, _cult);
+            lbAtotal.Text = sensorValues[lastIdx].ATotal.ToString(_acclKetaFormat, _cult);
 
             //データ数超える分、古いものから削除
             int over_data = chartAccl.Series[0].Points.Count - _acclPoints;

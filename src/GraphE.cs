@@ -115,8 +115,7 @@ namespace ImuLogger
             // Setting index 0 below needs at least one connected entry.
             for (int idx = 0; idx < IniCtrl._sectSerialConfig.ConnectNumber; idx++)
             {
-                string strSelect = string.Format(this._cult, "IMU{0:D}", idx + 1);
-                this.cmbImuSelect.Items.Add(strSelect);
+                this.cmbImuSelect.Items.Add(string.Format(this._cult, "IMU{0:D}", idx + 1));
             }
             this.cmbImuSelect.SelectedIndex = this._iSelectImu;
             this.lblBasicOrientation.Text = BasicOrientation.strAttitude[IniCtrl._sectIMU[this.cmbImuSelect.SelectedIndex].OriPos];
@@ -189,12 +188,12 @@ namespace ImuLogger
             // gives 4 and 4, so 40000. 8191 gives 3 and 8, then 9, so 9000. An exact 9000 also
             // steps up to 10 and gives 10000. rangeMin always mirrors rangeMax.
             int beki = (int)Math.Log10(max);
-            int i = (int)(max / Math.Pow(10, beki));
-            if (max % Math.Pow(10, beki) != 0 || i == 9)
+            int leadingDigit = (int)(max / Math.Pow(10, beki));
+            if (max % Math.Pow(10, beki) != 0 || leadingDigit == 9)
             {
-                i += 1;
+                leadingDigit += 1;
             }
-            rangeMax = i * (int)Math.Pow(10, beki);
+            rangeMax = leadingDigit * (int)Math.Pow(10, beki);
             rangeMin = rangeMax * -1;
         }
 

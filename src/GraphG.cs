@@ -235,13 +235,13 @@ namespace ImuLogger
 		/// </summary>
 		static void Round2Integer(int max, out Int32 rangeMax, out Int32 rangeMin)
 		{
-			UInt32 temp = (UInt32)Math.Log10(max);
-			UInt32 width = (UInt32)(max / Math.Pow(10D, temp));
-			if ( ((UInt32)max % (UInt32)(Math.Pow(10D, temp)) != 0) || (width == 9) )
+			UInt32 exponent = (UInt32)Math.Log10(max);
+			UInt32 leadingDigit = (UInt32)(max / Math.Pow(10D, exponent));
+			if ((UInt32)max % (UInt32)Math.Pow(10D, exponent) != 0 || leadingDigit == 9)
 			{
-				width++;
+				leadingDigit++;
 			}
-			rangeMax = (Int32)(width * Math.Pow(10D, temp));
+			rangeMax = (Int32)(leadingDigit * Math.Pow(10D, exponent));
 			rangeMin = rangeMax * -1;
 		}
 
@@ -282,8 +282,6 @@ namespace ImuLogger
 					lbGzColor.BackColor = Color.FromArgb(red, green, blue);
 					break;
 			}
-
-			return;
 		}
 
 		private void timRefresh_Tick(object sender, EventArgs e)
@@ -297,10 +295,10 @@ namespace ImuLogger
 			{
 				// In 32-bit format only the upper 16 bits are kept, so the plotted counts always
 				// fit the ±32767 base that the vertical scale is built on.
-				Int32 temp = ImuLib.ProductInfo.IsFormat32bit ? 16 : 0;
-				sensorValues[i].GX16Dec = (Int16)(sensorValues[i].GXDec >> temp);
-				sensorValues[i].GY16Dec = (Int16)(sensorValues[i].GYDec >> temp);
-				sensorValues[i].GZ16Dec = (Int16)(sensorValues[i].GZDec >> temp);
+				Int32 shiftNum = ImuLib.ProductInfo.IsFormat32bit ? 16 : 0;
+				sensorValues[i].GX16Dec = (Int16)(sensorValues[i].GXDec >> shiftNum);
+				sensorValues[i].GY16Dec = (Int16)(sensorValues[i].GYDec >> shiftNum);
+				sensorValues[i].GZ16Dec = (Int16)(sensorValues[i].GZDec >> shiftNum);
 				this.chartGyro.Series[0].Points.AddY(sensorValues[i].GX16Dec);
 				this.chartGyro.Series[1].Points.AddY(sensorValues[i].GY16Dec);
 				this.chartGyro.Series[2].Points.AddY(sensorValues[i].GZ16Dec);
@@ -310,15 +308,15 @@ namespace ImuLogger
 			}
 
 			// The readouts show only the newest sample of this batch.
-			int temp2 = _inputCounter - 1;
-			lbGxDps.Text = sensorValues[temp2].GXDps.ToString(_gyroKetaFormat, _cult);
-			lbGyDps.Text = sensorValues[temp2].GYDps.ToString(_gyroKetaFormat, _cult);
-			lbGzDps.Text = sensorValues[temp2].GZDps.ToString(_gyroKetaFormat, _cult);
+			int lastIdx = _inputCounter - 1;
+			lbGxDps.Text = sensorValues[lastIdx].GXDps.ToString(_gyroKetaFormat, _cult);
+			lbGyDps.Text = sensorValues[lastIdx].GYDps.ToString(_gyroKetaFormat, _cult);
+			lbGzDps.Text = sensorValues[lastIdx].GZDps.ToString(_gyroKetaFormat, _cult);
 
-			// Drops the oldest points so each series holds at most _gyroPoints. A negative length
+			// Drops the oldest points so each series holds at most _gyroPoints. A negative removalNum
 			// skips the loop.
-			int length = chartGyro.Series[0].Points.Count - _gyroPoints;
-			for (int i =0; i < length; i++)
+			int removalNum = chartGyro.Series[0].Points.Count - _gyroPoints;
+			for (int i =0; i < removalNum; i++)
 			{
 				this.chartGyro.Series[0].Points.RemoveAt(0);
 				this.chartGyro.Series[1].Points.RemoveAt(0);
@@ -444,15 +442,15 @@ namespace ImuLogger
 			{
 				// Any unit other than "dps" is compared in radians per second. The threshold is
 				// converted with π/180, so 300 becomes about 5.236.
-				if (Math.Abs(sVal.GXDps) > (fs * 0.017453292519943295))
+				if (Math.Abs(sVal.GXDps) > fs * (Math.PI / 180))
 				{
 					ovr |= 0x01;
 				}
-				if (Math.Abs(sVal.GYDps) > (fs * 0.017453292519943295))
+				if (Math.Abs(sVal.GYDps) > fs * (Math.PI / 180))
 				{
 					ovr |= 0x02;
 				}
-				if (Math.Abs(sVal.GZDps) > (fs * 0.017453292519943295))
+				if (Math.Abs(sVal.GZDps) > fs * (Math.PI / 180))
 				{
 					ovr |= 0x04;
 				}
