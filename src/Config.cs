@@ -896,9 +896,9 @@ namespace ImuLogger
             // unavailable selection becomes the highest allowed rate, and that rate is what gets
             // stored.
             UpdateDataOutputRateComboboxItems();
-            float tmpNum;
-            float.TryParse(cmbDataOutputRate.Text, out tmpNum);
-            IniCtrl._sectImuConfig.DataOutputRate = tmpNum;
+            float rate;
+            float.TryParse(cmbDataOutputRate.Text, out rate);
+            IniCtrl._sectImuConfig.DataOutputRate = rate;
 
             /* Input Folder Name */
             IniCtrl._sectLog.FilePath = txSaveFolder.Text;
@@ -940,7 +940,7 @@ namespace ImuLogger
         {
             // Read before Clear, which drops the selection. The previous rate is then re-selected
             // by text if it survived trimming.
-            string temp = this.cmbDataOutputRate.Text;
+            string previousRate = this.cmbDataOutputRate.Text;
             this.cmbDataOutputRate.Items.Clear();
             if ((ProductInfo.ID == ImuProductID.USB_G1_V34_US) || (ProductInfo.ID == ImuProductID.USB_G1_V34))
             {
@@ -958,36 +958,36 @@ namespace ImuLogger
                 if (ImuCommon.SensByteNum > 43) this.cmbDataOutputRate.Items.RemoveAt(this.cmbDataOutputRate.Items.Count - 1);
             }
             int index = this.cmbDataOutputRate.Items.Count - 1;
-            double num = double.Parse((string)this.cmbDataOutputRate.Items[index]);
+            double rate = double.Parse((string)this.cmbDataOutputRate.Items[index]);
             // Trims from the top until the highest entry is within the model's Rate_Max. This
             // relies on the list being ascending, and on Rate_Max being at least the lowest entry
             // so that index stays at zero or above.
-            while (num > IniCtrl._sectionModel.Rate_Max)
+            while (rate > IniCtrl._sectionModel.Rate_Max)
             {
                 this.cmbDataOutputRate.Items.RemoveAt(index);
                 index--;
-                num = double.Parse((string)this.cmbDataOutputRate.Items[index]);
+                rate = double.Parse((string)this.cmbDataOutputRate.Items[index]);
             }
 
             if (chkAngle.Checked || chkQuaternion.Checked)
             {
                 // Attitude output caps the rate at 500, so 1000 and 2000 are removed.
-                while (num > 500) // 1000
+                while (rate > 500) // 1000
                 {
                     this.cmbDataOutputRate.Items.RemoveAt(index);
                     index--;
-                    num = double.Parse((string)this.cmbDataOutputRate.Items[index]);
+                    rate = double.Parse((string)this.cmbDataOutputRate.Items[index]);
                 }
                 if (ProductInfo.ID == ImuProductID.G370PDC0 || ProductInfo.ID == ImuProductID.G370PDG0 ||
                     (ProductInfo.ID == ImuProductID.G1_V37_E1 && ProductInfo.Version > 0x2)
                    )
                 {
                     // These models cap attitude output at 200 sps.
-                    while (num > 200) // G370Angle 200sps
+                    while (rate > 200) // G370Angle 200sps
                     {
                         this.cmbDataOutputRate.Items.RemoveAt(index);
                         index--;
-                        num = double.Parse((string)this.cmbDataOutputRate.Items[index]);
+                        rate = double.Parse((string)this.cmbDataOutputRate.Items[index]);
                     }
                     // Position 7 is removed by index, not by value. With the G320 list trimmed to
                     // 200 the entries run 15.625, 20, 25, 31.25, 40, 50, 62.5, 80, ..., so
@@ -999,7 +999,7 @@ namespace ImuLogger
                 }
             }
 
-            int findIndex = this.cmbDataOutputRate.FindStringExact(temp);
+            int findIndex = this.cmbDataOutputRate.FindStringExact(previousRate);
             if (findIndex == -1)
                 findIndex = index;
             this.cmbDataOutputRate.SelectedIndex = findIndex;
@@ -1267,15 +1267,15 @@ namespace ImuLogger
         private void txConditionCount_KeyPress(object sender, KeyPressEventArgs e)
         {
             // 数字とBack Spaceキー以外の入力を無効にする
-            if ((e.KeyChar < 48 || 57 < e.KeyChar) && e.KeyChar != 8)
+            if ((e.KeyChar < '0' || '9' < e.KeyChar) && e.KeyChar != '\b')
                 e.Handled = true;
         }
 
         private void txConditionCount_Validating(object sender, CancelEventArgs e)
         {
             // 数字以外は無効にする
-            int num;
-            if (!int.TryParse(txConditionCount.Text, out num))
+            int count;
+            if (!int.TryParse(txConditionCount.Text, out count))
             {
                 this.txConditionCount.Text = "1";
             }
@@ -1293,7 +1293,7 @@ namespace ImuLogger
         /// </summary>
         private int CalcBurstCommandLength()
         {
-            int Byte = 0;
+            int length = 0;
 
             if (ProductInfo.ID == ImuProductID.USB_G1_V34_US || ProductInfo.ID == ImuProductID.USB_G1_V34)
                 return 22;
@@ -1301,7 +1301,7 @@ namespace ImuLogger
             // A checksum adds 2 bytes to the frame.
             if (cmbCheckSumOutput.SelectedIndex != 0)
             {
-                Byte += 2;
+                length += 2;
             }
 
             if (this.cmbDataFormat.SelectedIndex == 1)
@@ -1310,22 +1310,22 @@ namespace ImuLogger
                 {
                     if (chkQuaternion.Checked)
                     {
-                        Byte += (cmbEulerDataFormat.SelectedIndex == 1) ? 60 : 46;
+                        length += (cmbEulerDataFormat.SelectedIndex == 1) ? 60 : 46;
                     }
                     else
                     {
-                        Byte += (cmbEulerDataFormat.SelectedIndex == 1) ? 44 : 38;
+                        length += (cmbEulerDataFormat.SelectedIndex == 1) ? 44 : 38;
                     }
                 }
                 else
                 {
                     if (chkQuaternion.Checked)
                     {
-                        Byte += (cmbEulerDataFormat.SelectedIndex == 1) ? 48 : 40;
+                        length += (cmbEulerDataFormat.SelectedIndex == 1) ? 48 : 40;
                     }
                     else
                     {
-                        Byte += 32;
+                        length += 32;
                     }
                 }
             }
@@ -1335,26 +1335,26 @@ namespace ImuLogger
                 {
                     if (chkQuaternion.Checked)
                     {
-                        Byte += (cmbEulerDataFormat.SelectedIndex == 1) ? 46 : 32;
+                        length += (cmbEulerDataFormat.SelectedIndex == 1) ? 46 : 32;
                     }
                     else
                     {
-                        Byte += (cmbEulerDataFormat.SelectedIndex == 1) ? 30 : 24;
+                        length += (cmbEulerDataFormat.SelectedIndex == 1) ? 30 : 24;
                     }
                 }
                 else
                 {
                     if (chkQuaternion.Checked)
                     {
-                        Byte += (cmbEulerDataFormat.SelectedIndex == 1) ? 34 : 26;
+                        length += (cmbEulerDataFormat.SelectedIndex == 1) ? 34 : 26;
                     }
                     else
                     {
-                        Byte += 18;
+                        length += 18;
                     }
                 }
             }
-            return Byte;
+            return length;
         }
 
         /// <summary>
@@ -1370,7 +1370,7 @@ namespace ImuLogger
             if (force || length != _burstLength)
             {
                 _burstLength = length;
-                string temp = this.cmbDataOutputRate.Text;
+                string previousRate = this.cmbDataOutputRate.Text;
                 this.cmbDataOutputRate.Items.Clear();
                 if ((ProductInfo.ID == ImuProductID.USB_G1_V34_US) || (ProductInfo.ID == ImuProductID.USB_G1_V34))
                 {
@@ -1406,31 +1406,31 @@ namespace ImuLogger
                     }
                 }
                 int index = this.cmbDataOutputRate.Items.Count - 1;
-                double num = double.Parse((string)this.cmbDataOutputRate.Items[index]);
-                while (num > IniCtrl._sectionModel.Rate_Max)
+                double rate = double.Parse((string)this.cmbDataOutputRate.Items[index]);
+                while (rate > IniCtrl._sectionModel.Rate_Max)
                 {
                     this.cmbDataOutputRate.Items.RemoveAt(index);
                     index--;
-                    num = double.Parse((string)this.cmbDataOutputRate.Items[index]);
+                    rate = double.Parse((string)this.cmbDataOutputRate.Items[index]);
                 }
 
                 if (chkAngle.Checked || chkQuaternion.Checked)
                 {
-                    while (num > 500) // 1000
+                    while (rate > 500) // 1000
                     {
                         this.cmbDataOutputRate.Items.RemoveAt(index);
                         index--;
-                        num = double.Parse((string)this.cmbDataOutputRate.Items[index]);
+                        rate = double.Parse((string)this.cmbDataOutputRate.Items[index]);
                     }
                     if (ProductInfo.ID == ImuProductID.G370PDC0 || ProductInfo.ID == ImuProductID.G370PDG0 ||
                         (ProductInfo.ID == ImuProductID.G1_V37_E1 && ProductInfo.Version > 0x2)
                        )
                     {
-                        while (num > 200) // G370Angle 200sps
+                        while (rate > 200) // G370Angle 200sps
                         {
                             this.cmbDataOutputRate.Items.RemoveAt(index);
                             index--;
-                            num = double.Parse((string)this.cmbDataOutputRate.Items[index]);
+                            rate = double.Parse((string)this.cmbDataOutputRate.Items[index]);
                         }
                         // Same fixed-position removal as in UpdateDataOutputRateComboboxItems;
                         // position 7 is "80" in the trimmed G320 list.
@@ -1445,10 +1445,10 @@ namespace ImuLogger
                         // Clears any TAP2/TAP4 message from above, so the user sees only the
                         // messages about the attitude defaults.
                         message = "";
-                        if (temp != "200")
+                        if (previousRate != "200")
                         {
                             message = "Data Output Rate changed to 200sps";
-                            temp = "200";
+                            previousRate = "200";
                         }
                         // Index 4 is "TAP16(Moving-Ave.)" in every TAP list variant, because the
                         // first five entries are the same in all of them.
@@ -1485,7 +1485,7 @@ namespace ImuLogger
                        )
                         pictureBox2.Image = ImuLogger.Properties.Resources.RATE_TAP_G370_0x2913;
                 }
-                int findIndex = this.cmbDataOutputRate.FindStringExact(temp);
+                int findIndex = this.cmbDataOutputRate.FindStringExact(previousRate);
                 if (findIndex == -1)
                     findIndex = index;
                 this.cmbDataOutputRate.SelectedIndex = findIndex;

@@ -45,7 +45,7 @@ namespace ImuLogger
         /// <summary>
         /// Registry address for G364PDC0
         /// </summary>
-        public static byte[] _defaultRegAddrG364PD = new byte[10]
+        public static byte[] _defaultRegAddrG364PD = new byte[]
         {
             0x00, 0x02, 0x04, 0x06, 0x08, 0x0A, 0x0C, 0x0E, 0x10, 0x12
         };
@@ -53,7 +53,7 @@ namespace ImuLogger
         /// <summary>
         /// Data sent to registry for G364PDC0
         /// </summary>
-        public static int[] _defaultRegDataG364PD = new int[10]
+        public static int[] _defaultRegDataG364PD = new int[]
         {
             0xFE00,  //0x00,
             0x0006,  //0x02,
@@ -73,7 +73,7 @@ namespace ImuLogger
         /// <summary>
         /// Registry address for G354PDH0
         /// </summary>
-        public static byte[] _defaultRegAddrG354PDH0 = new byte[0xA]
+        public static byte[] _defaultRegAddrG354PDH0 = new byte[]
         {
             0x00, 0x02, 0x04, 0x06, 0x08, 0x0A, 0x0C, 0x0E, 0x10, 0x12
         };
@@ -81,7 +81,7 @@ namespace ImuLogger
         /// <summary>
         /// Data sent to registry for G354PDH0
         /// </summary>
-        public static int[] _defaultRegDataG354PDH0 = new int[0xA]
+        public static int[] _defaultRegDataG354PDH0 = new int[]
         {
             0xFE00,  //0x00,
             0x0006,  //0x02,
@@ -100,7 +100,7 @@ namespace ImuLogger
         /// <summary>
         /// Registry address for G320PDG
         /// </summary>
-        public static byte[] _defaultRegAddrG320PDG = new byte[10]
+        public static byte[] _defaultRegAddrG320PDG = new byte[]
         {
             0x00, 0x02, 0x04, 0x06, 0x08, 0x0A, 0x0C, 0x0E, 0x10, 0x12
         };
@@ -108,7 +108,7 @@ namespace ImuLogger
         /// <summary>
         /// Data sent to registry for G320PDG
         /// </summary>
-        public static int[] _defaultRegDataG320PDG = new int[10]
+        public static int[] _defaultRegDataG320PDG = new int[]
         {
             0xFE00,  //0x00,
             0x0006,  //0x02,
@@ -469,9 +469,7 @@ namespace ImuLogger
         protected Response ReadSwitchingG330G366(byte[] msg)
         {
             Response response = Response.Unknown;
-            byte val = msg[2];
-
-            if ((val & 0x01) == 0x01)
+            if ((msg[2] & 0x01) == 0x01)
             {
                 if (_ID == ImuProductID.G370PDG0BL01)
                 {

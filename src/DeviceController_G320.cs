@@ -627,7 +627,7 @@ namespace ImuLogger {
 		/// <param name="msg">JP4で受け取ったバイト</param>
 		/// <returns>Response</returns>
 		protected Response ReadImuBURST_CTRL1( byte[] msg ) {
-			_getBurstOutput = ( byte )( msg[ 1 ] & 0xFF );
+			_getBurstOutput = msg[ 1 ];
 			return Response.BurstControl1;
 		}
 
