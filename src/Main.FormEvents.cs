@@ -19,21 +19,21 @@ namespace ImuLogger
         private void btnConfig_Click(object sender, EventArgs e)
         {
             // Create config class
-            Config _config = new Config();
+            Config config = new Config();
 
             // Set parameters in config fuorm
             timProdIDCheck.Enabled = false;
             // The product ID timer is stopped above for as long as the dialog is open, so its tick
             // cannot open a second config dialog. It is restarted at the end of this method.
-            _config.SelectedTab = _configSelectedTab;
-            _config.VersionInfo = lblVersion.Text;
-            _config.CopyrightInfo = lblCopyright.Text;
-            _config.ShowInTaskbar = false;
-            _config.MaximizeBox = false;
-            _config.MinimizeBox = false;
-            _config.StartPosition = FormStartPosition.CenterParent;
-            _config.MainObj = this;
-            _config.AcclRange = _getAcclRange;
+            config.SelectedTab = _configSelectedTab;
+            config.VersionInfo = lblVersion.Text;
+            config.CopyrightInfo = lblCopyright.Text;
+            config.ShowInTaskbar = false;
+            config.MaximizeBox = false;
+            config.MinimizeBox = false;
+            config.StartPosition = FormStartPosition.CenterParent;
+            config.MainObj = this;
+            config.AcclRange = _getAcclRange;
             {
                 // One buffer is reused for every port. Bytes 0-7 of ProdInfoData are the ASCII
                 // model name. Only ports with Connect == 1 are filled in, and the other entries
@@ -47,21 +47,21 @@ namespace ImuLogger
                         {
                             Buf[cnt] = ProdInfoData[port, cnt];
                         }
-                        _config.ConnectIMUModelName[port] = Encoding.ASCII.GetString(Buf);
+                        config.ConnectIMUModelName[port] = Encoding.ASCII.GetString(Buf);
                         // The version shows byte 9 before byte 8 in hex. Example: byte 9 = 0x01
                         // and byte 8 = 0x0A give "010A".
-                        _config.ConnectIMUVersion[port] = ProdInfoData[port, 9].ToString("X2", _cult) + ProdInfoData[port, 8].ToString("X2", _cult);
+                        config.ConnectIMUVersion[port] = ProdInfoData[port, 9].ToString("X2", _cult) + ProdInfoData[port, 8].ToString("X2", _cult);
                     }
                 }
             }
 
             // Config form dialog open
-            _config.ShowDialog();
+            config.ShowDialog();
 
             // Save config form infomation to main form and set it .
-            _configSelectedTab = _config.SelectedTab;
-            _getAcclRange = _config.AcclRange;  // Acquire accelration range from config form
-            _config.Dispose();
+            _configSelectedTab = config.SelectedTab;
+            _getAcclRange = config.AcclRange;  // Acquire accelration range from config form
+            config.Dispose();
             // The accel range is rechecked only for products that can switch range.
             if (ProductInfo.IsSwitchingRange)
             {
@@ -214,14 +214,14 @@ namespace ImuLogger
             {
                 // Selection is cancelled from tab 1 while logging or while sampling runs ("Stop"
                 // shown).
-                if ((LogMode == true) || (BtnSampling.Text == "Stop"))
+                if (LogMode || BtnSampling.Text == SamplingLabel.Stop)
                 {
                     e.Cancel = true;
                 }
             }
             // When keepTab is false every tab change is cancelled, whatever the checks above
             // decided.
-            if (this.keepTab == false)
+            if (!this.keepTab)
             {
                 e.Cancel = true;
             }
@@ -472,7 +472,7 @@ namespace ImuLogger
                     Application.Restart();
                 }
 
-                DispIMUScaleFacterRangeData();
+                DispIMUScaleFactorRangeData();
 
                 // The Euler graph may not exist yet, so it is updated only when present.
                 if (_ge != null)
@@ -541,14 +541,14 @@ namespace ImuLogger
                 //Check IMU connection
                 if (!checkIMUConnect())
                 {
-                    DisplayMassage(ErrorMessageNoIMU);
+                    DisplayMessage(ErrorMessageNoIMU);
                     //Open Config dialog and make user select IMU version.
                     btnConfig_Click(sender, e);
                 }
                 //Check Multi IMU connection
                 else if (!checkMultiIMUConnect())
                 {
-                    DisplayMassage(ErrorMessageMultiIMU);
+                    DisplayMessage(ErrorMessageMultiIMU);
                     //Open Config dialog and make user select IMU version.
                     btnConfig_Click(sender, e);
                 }

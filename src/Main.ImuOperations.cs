@@ -483,16 +483,15 @@ namespace ImuLogger
         //20230329 V3.6.2 #46043対応->
         private bool WriteDumpRegisterFile(int id, byte[,] regdata)
         {
-            bool SelFun = true;
-            DateTime Now = System.DateTime.Now;
-            string f, fileName, tTxt;
-            int SetAdd = 0;
-            int TMPR = 0;
-            f = ImuLib.IniCtrl._sectLog.FilePath;
+            bool success = true;
+            DateTime now = System.DateTime.Now;
+            string fileName, record;
+            int address = 0;
+            int checksum = 0;
             // The file goes inside the FilePath folder. IMU 0 gives a name starting "DUMP_1_", and
             // an existing file of the same name is overwritten.
-            fileName = Path.Combine(f, "DUMP_" + (id + 1).ToString("d") + "_" + Now.ToString("yyMMdd_HHmmss") + ".mot");
-            string isNG = string.Empty;
+            fileName = Path.Combine(ImuLib.IniCtrl._sectLog.FilePath, "DUMP_" + (id + 1).ToString("d") + "_" + now.ToString("yyMMdd_HHmmss") + ".mot");
+            string errorMessage = string.Empty;
             try
             {
                 using (StreamWriter sW = new StreamWriter(fileName, false, System.Text.Encoding.Default))
@@ -502,28 +501,28 @@ namespace ImuLogger
                     // fills 128 to 255.
                     for (int i = 0; i < 16; i++)
                     {
-                        TMPR = 19;
+                        checksum = 19;
                         // Each line is an S1 record: a count byte of 19 (0x13), a 16-bit address,
                         // 16 data bytes and a checksum. The count covers 2 address bytes, 16 data
                         // bytes and 1 checksum byte.
-                        tTxt = "S1" + TMPR.ToString("X2") + SetAdd.ToString("X4");
-                        TMPR += (SetAdd >> 8);
-                        TMPR += (SetAdd & 0xFF);
+                        record = "S1" + checksum.ToString("X2") + address.ToString("X4");
+                        checksum += (address >> 8);
+                        checksum += (address & 0xFF);
                         for (int j = 0; j < 16; j++)
                         {
-                            tTxt += regdata[id, SetAdd].ToString("X2");
-                            TMPR += regdata[id, SetAdd];
+                            record += regdata[id, address].ToString("X2");
+                            checksum += regdata[id, address];
 
-                            SetAdd++;
+                            address++;
                         }
                         // The checksum is the ones' complement of the low byte of count plus
                         // address bytes plus data. For example, a sum of 0x1A3 keeps 0xA3, and the
                         // checksum is 0x5C.
-                        TMPR = (~(TMPR & 0xFF) & 0xFF);
+                        checksum = ~(checksum & 0xFF) & 0xFF;
 
-                        tTxt += (TMPR).ToString("X2");
+                        record += checksum.ToString("X2");
 
-                        sW.WriteLine(tTxt);
+                        sW.WriteLine(record);
                     }
 
 
@@ -533,27 +532,27 @@ namespace ImuLogger
             }
             catch (IOException ex)
             {
-                isNG = ex.Message;
+                errorMessage = ex.Message;
             }
             catch (UnauthorizedAccessException ex)
             {
-                isNG = ex.Message;
+                errorMessage = ex.Message;
             }
             catch (ArgumentException ex)
             {
-                isNG = ex.Message;
+                errorMessage = ex.Message;
             }
 
 
 
 
-            if (!string.IsNullOrEmpty(isNG))
+            if (!string.IsNullOrEmpty(errorMessage))
             {
-                MessageBox.Show(string.Format(this._cult, "Create file error.\n{0}\n{1}", fileName, isNG), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
-                SelFun = false;
+                MessageBox.Show(string.Format(this._cult, "Create file error.\n{0}\n{1}", fileName, errorMessage), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
+                success = false;
             }
 
-            return SelFun;
+            return success;
         }
 
         /// <summary>
@@ -718,7 +717,7 @@ namespace ImuLogger
         private bool ConnectImus(ConnectMode cmode)
         {
             bool result = false;
-            ConnectError _connectErr = ConnectError.NoErr;
+            ConnectError portErr = ConnectError.NoErr;
             ConnectError connectErr = ConnectError.NoErr; 
             int errorImuNo = 0;
             bool isConnectOk = false;
@@ -726,10 +725,10 @@ namespace ImuLogger
             {
                 // Stops at the first port that fails to open. IMUs opened before it are closed
                 // again by DisconnectImus below.
-                _connectErr = this.Connecting(imu, cmode);
-                if (_connectErr != ConnectError.CheckOff)
+                portErr = this.Connecting(imu, cmode);
+                if (portErr != ConnectError.CheckOff)
                 {
-                    if (_connectErr == ConnectError.OpenErr)
+                    if (portErr == ConnectError.OpenErr)
                     {
                         // IMU numbers are shown 1-based.
                         errorImuNo = imu + 1;
@@ -741,7 +740,7 @@ namespace ImuLogger
                     }
                 }
             }
-            if (_connectErr == ConnectError.OpenErr)
+            if (portErr == ConnectError.OpenErr)
             {
                 connectErr = ConnectError.OpenErr;
             }
@@ -926,16 +925,16 @@ namespace ImuLogger
                 // 20230626 <-#46765対応
 
                 // 連番の桁数を取得する
-                int temp = _divideNumber[id] - 1;
-                int no = 6;
-                while (temp > 9)
+                int number = _divideNumber[id] - 1;
+                int suffixLength = 6;
+                while (number > 9)
                 {
-                    temp /= 10;
-                    no++;
+                    number /= 10;
+                    suffixLength++;
                 }
 
                 // 元々のファイル名の後ろ(ファイルの若番から)を連番に置き換える
-                _fileInfo[id] = _fileInfo[id].Substring(0, _fileInfo[id].Length - no) + string.Format(this._cult, "_{0:D}.csv", _divideNumber[id]++);
+                _fileInfo[id] = _fileInfo[id].Substring(0, _fileInfo[id].Length - suffixLength) + string.Format(this._cult, "_{0:D}.csv", _divideNumber[id]++);
 
                 _fileWriteSamples[id] = 0;
 
@@ -983,7 +982,7 @@ namespace ImuLogger
                     }
                     else if( ret == 1)
                     {
-                        if ( this.lblDataErrDisp.Visible == false )
+                        if (!this.lblDataErrDisp.Visible)
                         {
                             this.lblDataErrDisp.Visible = true;
                         }
@@ -1016,7 +1015,7 @@ namespace ImuLogger
                     }
                     else
                     {
-                        if (this.lblDataErrDisp.Visible == false)
+                        if (!this.lblDataErrDisp.Visible)
                         {
                             this.lblDataErrDisp.Visible = true;
                         }
@@ -1024,14 +1023,14 @@ namespace ImuLogger
                 }
                 // In 32-bit format the upper 16 bits are kept. For example, 0x12340000 >> 16 gives
                 // 0x1234.
-                int p = ProductInfo.IsFormat32bit ? 0x10 : 0;
-                this._parsers[id].Sens.GX16Dec = (short)(this._parsers[id].Sens.GXDec >> p);
+                int shift = ProductInfo.IsFormat32bit ? 0x10 : 0;
+                this._parsers[id].Sens.GX16Dec = (short)(this._parsers[id].Sens.GXDec >> shift);
                 // The setting message is shown once, only when X, Y and Z all equal the marker
                 // value. Y and Z are converted only when X matches.
                 if (!this._rangeOverSettingFlag && this._parsers[id].Sens.GX16Dec == IMU_WRONG_SETTING_VALUE)
                 {
-                    this._parsers[id].Sens.GY16Dec = (short)(this._parsers[id].Sens.GYDec >> p);
-                    this._parsers[id].Sens.GZ16Dec = (short)(this._parsers[id].Sens.GZDec >> p);
+                    this._parsers[id].Sens.GY16Dec = (short)(this._parsers[id].Sens.GYDec >> shift);
+                    this._parsers[id].Sens.GZ16Dec = (short)(this._parsers[id].Sens.GZDec >> shift);
                     if ((this._parsers[id].Sens.GY16Dec == IMU_WRONG_SETTING_VALUE) && (this._parsers[id].Sens.GZ16Dec == IMU_WRONG_SETTING_VALUE))
                     {
                         this._rangeOverSettingFlag = true;
@@ -1096,7 +1095,7 @@ namespace ImuLogger
         {
             // Closing is refused while sampling is running (button reads "Stop"), during a full
             // register read, or while keepTab is false.
-            if (this.BtnSampling.Text == "Stop")
+            if (this.BtnSampling.Text == SamplingLabel.Stop)
             {
                 e.Cancel = true;
                 return;

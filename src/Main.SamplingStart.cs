@@ -25,25 +25,25 @@ namespace ImuLogger
             Disconnecting(_connectedImuNo, _nowMode);
             if (ProductInfo.ID == ImuProductID.Unknown)
             {
-                DisplayMassage(ErrorMessageUnsupportedIMU);
+                DisplayMessage(ErrorMessageUnsupportedIMU);
                 btnConfig_Click(sender, e);
                 return;
             }
             if (ProductInfo.ID == ImuProductID.Timeout)
             {
-                DisplayMassage(ErrorMessageTimeoutConnecting);
+                DisplayMessage(ErrorMessageTimeoutConnecting);
                 btnConfig_Click(sender, e);
                 return;
             }
             if (!checkIMUConnect())
             {
-                DisplayMassage(ErrorMessageNoIMU);
+                DisplayMessage(ErrorMessageNoIMU);
                 btnConfig_Click(sender, e);
                 return;
             }
             if (!checkMultiIMUConnect())
             {
-                DisplayMassage(ErrorMessageMultiIMU);
+                DisplayMessage(ErrorMessageMultiIMU);
                 btnConfig_Click(sender, e);
                 return;
             }
@@ -234,7 +234,7 @@ namespace ImuLogger
         }
         private void BtnSampling_Click(object sender, EventArgs e)
         {
-            if (BtnSampling.Text == "Start")
+            if (BtnSampling.Text == SamplingLabel.Start)
             {
                 // Directory errors abort the start before any file or port is opened.
                 if (IniCtrl._sectLog.SaveOn == 1)
@@ -283,7 +283,7 @@ namespace ImuLogger
                             _streamFile[j] = null;
                         }
                     }
-                    BtnSampling.Text = "Start";
+                    BtnSampling.Text = SamplingLabel.Start;
                     BtnSampling.ForeColor = Color.Blue;
                     BtnSampling.Image = Resources.start;
                     return;
@@ -296,7 +296,7 @@ namespace ImuLogger
                 {
                     label4.Text = "Elapsed Time :";
                 }
-                BtnSampling.Text = "Stop";
+                BtnSampling.Text = SamplingLabel.Stop;
                 BtnSampling.ForeColor = Color.Red;
                 BtnSampling.Image = Resources.stop;
                 EnabledButtons(ConnectMode.Sampling, false);
@@ -370,7 +370,7 @@ namespace ImuLogger
             StopSampling();
             IniCtrl._sectMeasureControl.TerminationControl = false;
             timElapsed.Enabled = false;
-            BtnSampling.Text = "Start";
+            BtnSampling.Text = SamplingLabel.Start;
             BtnSampling.ForeColor = Color.Blue;
             BtnSampling.Image = Resources.start;
             EnabledButtons(ConnectMode.Sampling, true);
@@ -381,30 +381,30 @@ namespace ImuLogger
         /// </summary>
         private int GetColumnNum()
         {
-            int num = 0;
+            int columns = 0;
             if (ProductInfo.IsEuler)
             {
                 if (ProductInfo.IsAngleOutput)
                 {
-                    num += 3;
+                    columns += 3;
                 }
                 if (ProductInfo.IsQuaternionOutput)
                 {
-                    num += 4;
+                    columns += 4;
                 }
             }
-            return num;
+            return columns;
         }
         private int getResetCountOffset()
         {
-            int num = 1;
+            int offset = 1;
             // ResetCount normally sits in the last column. With checksum logging on, except on
             // G330 and V340, two trailing columns follow it.
             if (IniCtrl._sectLog.CheckSum == LogEnableDisableType.Enable && ProductInfo.ID != ImuProductID.G330 && ProductInfo.ID != ImuProductID.V340)
             {
-                num += 2;
+                offset += 2;
             }
-            return num;
+            return offset;
         }
         private bool WriteHeader()
         {
@@ -416,7 +416,7 @@ namespace ImuLogger
                 {
                     _parsers[i].Init(IniCtrl._sectImuConfig.DataOutputRate);
                     _parsers[i].BurstAddr = _deviceControllers[i]._burstAddr;
-                    _parsers[i].Kugiri = ((IniCtrl._sectLog.Delimiter == LogDelimiterType.Comma) ? "," : "\t");
+                    _parsers[i].Kugiri = IniCtrl._sectLog.Delimiter == LogDelimiterType.Comma ? "," : "\t";
                     _parsers[i].Interval = 1f / IniCtrl._sectImuConfig.DataOutputRate;
                     // A file is opened only when none is open for the slot, so an existing writer
                     // for that slot is reused without a new header.
@@ -496,7 +496,7 @@ namespace ImuLogger
                             if (ProductInfo.IsAngleOutput)
                             {
                                 header[9] = "Angle Mode:";
-                                header[10] = ((ProductInfo.Mode == 0) ? "Inclinometer" : "Euler Angle");
+                                header[10] = ProductInfo.Mode == 0 ? "Inclinometer" : "Euler Angle";
                                 if (ProductInfo.IsEKFProfile)
                                 {
                                     header[11] = "Attitude Motion Profile:";
@@ -544,14 +544,14 @@ namespace ImuLogger
                             // This fixed byte pattern in the first eight bytes is labelled
                             // "prototype", and the two following fields are blanked.
                             if (
-                                ProdInfoData[i, 0] == 170 && 
-                                ProdInfoData[i, 1] == 187 && 
-                                ProdInfoData[i, 2] == 204 && 
-                                ProdInfoData[i, 3] == 221 && 
-                                ProdInfoData[i, 4] == 238 && 
-                                ProdInfoData[i, 5] == 255 && 
-                                ProdInfoData[i, 6] == 170 && 
-                                ProdInfoData[i, 7] == 187)
+                                ProdInfoData[i, 0] == 0xAA && 
+                                ProdInfoData[i, 1] == 0xBB && 
+                                ProdInfoData[i, 2] == 0xCC && 
+                                ProdInfoData[i, 3] == 0xDD && 
+                                ProdInfoData[i, 4] == 0xEE && 
+                                ProdInfoData[i, 5] == 0xFF && 
+                                ProdInfoData[i, 6] == 0xAA && 
+                                ProdInfoData[i, 7] == 0xBB)
                             {
                                 header[1] = "prototype";
                                 header[4] = header[5] = "";
@@ -585,25 +585,25 @@ namespace ImuLogger
                             // gives "Fc100-Kaiser8".
                             if (!match.Success)
                             {
-                                Match match2 = Regex.Match(IniCtrl._sectImuConfig.Tap, "TAP(?<number>\\d+)");
-                                if (match2.Success)
+                                Match tapMatch = Regex.Match(IniCtrl._sectImuConfig.Tap, "TAP(?<number>\\d+)");
+                                if (tapMatch.Success)
                                 {
-                                    tapNumber = match2.Groups["number"].Value;
+                                    tapNumber = tapMatch.Groups["number"].Value;
                                 }
                                 if (IniCtrl._sectImuConfig.DataOutputRate == 2000f || IniCtrl._sectImuConfig.DataOutputRate == 400f || IniCtrl._sectImuConfig.DataOutputRate == 80f)
                                 {
-                                    Match match3 = Regex.Match(IniCtrl._sectImuConfig.Tap, "SetA:Fc(?<type>\\d+)");
-                                    if (match3.Success)
+                                    Match setAMatch = Regex.Match(IniCtrl._sectImuConfig.Tap, "SetA:Fc(?<type>\\d+)");
+                                    if (setAMatch.Success)
                                     {
-                                        filterType = "Fc" + match3.Groups["type"].Value + "-Kaiser8";
+                                        filterType = "Fc" + setAMatch.Groups["type"].Value + "-Kaiser8";
                                     }
                                 }
                                 else
                                 {
-                                    Match match4 = Regex.Match(IniCtrl._sectImuConfig.Tap, "SetB:Fc(?<type>\\d+)");
-                                    if (match4.Success)
+                                    Match setBMatch = Regex.Match(IniCtrl._sectImuConfig.Tap, "SetB:Fc(?<type>\\d+)");
+                                    if (setBMatch.Success)
                                     {
-                                        filterType = "Fc" + match4.Groups["type"].Value + "-Kaiser8";
+                                        filterType = "Fc" + setBMatch.Groups["type"].Value + "-Kaiser8";
                                     }
                                 }
                             }
@@ -817,7 +817,7 @@ namespace ImuLogger
                 }
             }
         }
-        private static byte DataOutputRate2Command(float p)
+        private static byte DataOutputRate2Command(float rate)
         {
             byte result = 255;
             double[] DataOutputRateValue;
@@ -825,7 +825,7 @@ namespace ImuLogger
             GetDataOutputRateInfo(out DataOutputRateValue, out DataOutputRateCommand);
             for (byte i = 0; i < DataOutputRateValue.Length; i++)
             {
-                if (p == DataOutputRateValue[i])
+                if (rate == DataOutputRateValue[i])
                 {
                     result = DataOutputRateCommand[i];
                 }

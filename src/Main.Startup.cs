@@ -86,7 +86,7 @@ namespace ImuLogger
                     _ge.SelectImuEvent += _g_SelectIMUEvent;                     // スクロールで見るIMUを指定させる処理
                     #endregion
 
-                    BtnSampling.Text = "Start";
+                    BtnSampling.Text = SamplingLabel.Start;
                     BtnSampling.ForeColor = Color.Blue;
                     StartPosition = FormStartPosition.CenterScreen;
                     timElapsed.Interval = 100;                           //タイマー周期
@@ -190,8 +190,7 @@ namespace ImuLogger
 
                     for (int i = 0; i < IniCtrl._sectSerialConfig.ConnectNumber; i++)
                     {
-                        string selectIMU = string.Format(_cult, "IMU{0:D}", i + 1);
-                        CmbImuSelect.Items.Add(selectIMU);
+                        CmbImuSelect.Items.Add(string.Format(_cult, "IMU{0:D}", i + 1));
                     }
                     // With ConnectNumber 0 the list is empty and setting index 0 throws, which
                     // ends in the start-error message.
@@ -199,7 +198,7 @@ namespace ImuLogger
 
 
                     //--- Calibration Label ---
-                    #region Label1-6 & Calibration1-6 & SelttTest1-6
+                    #region Label1-6 & Calibration1-6 & SelfTest1-6
                     _lblCalibrations[0] = lblCalibration1;
                     _lblCalibrations[1] = lblCalibration2;
                     _lblCalibrations[2] = lblCalibration3;
@@ -310,23 +309,22 @@ namespace ImuLogger
         }
         #endregion
 
-        #region [DispIMUScaleFacterRangeData]
+        #region [DispIMUScaleFactorRangeData]
         /// <summary>
         /// Converts model values held in dps and mG into the configured display units. Only the
         /// converted branches use the invariant culture with eight decimals.
         /// </summary>
-        private void DispIMUScaleFacterRangeData()
+        private void DispIMUScaleFactorRangeData()
         {
             if (IniCtrl._sectDisplay.UnitGyro == "rad/s")
             {
-                // This is pi/180, degrees to radians. Example: 0.016 dps/LSB gives 0.00027925
+                // pi/180 converts degrees to radians. Example: 0.016 dps/LSB gives 0.00027925
                 // rad/s/LSB, and a 450 dps range shows 7.85398163.
-                double gyroScale = 0.017453292519943295;
-                gyroScale = gyroScale * IniCtrl._sectionModel.Gyro_SF;
+                double gyroScale = IniCtrl._sectionModel.Gyro_SF * (Math.PI / 180);
                 lblGyroScaleFactor.Text = gyroScale.ToString("F8", _cult);
                 lblGyroScaleUnit.Text = "Gyro Scale Factor(rad/s/LSB) :";
                 lblGyroRangeUnit.Text = "Gyro Range(rad/s) :";
-                gyroScale = IniCtrl._sectionModel.Gyro_Range * 0.017453292519943295;
+                gyroScale = IniCtrl._sectionModel.Gyro_Range * (Math.PI / 180);
                 lblGyroRange.Text = gyroScale.ToString("F8", _cult);
             }
             else
@@ -422,7 +420,7 @@ namespace ImuLogger
 
                 SetIMUImage();
                 SetModelName();
-                DispIMUScaleFacterRangeData();
+                DispIMUScaleFactorRangeData();
             }
         }
         #endregion
@@ -544,7 +542,7 @@ namespace ImuLogger
         /// </summary>
         bool ExecuteImuSetting()
         {
-            bool getProdInfo = false;
+            bool isFound = false;
             _getDataOutputRateCommand = _defaultValue;
             _getTapCommand = _defaultValue;
 
@@ -559,12 +557,12 @@ namespace ImuLogger
                     {
                         _connectedImuNo = i;
                         FirstConnectIMU = i;
-                        getProdInfo = true;
+                        isFound = true;
                         break;
                     }
                 }
 
-                if (getProdInfo == false)
+                if (!isFound)
                 {
                     return false;
                 }
@@ -787,7 +785,7 @@ namespace ImuLogger
                 IniCtrl._sectionModel.Accl_Range = 16000d;
             }
 
-            DispIMUScaleFacterRangeData();
+            DispIMUScaleFactorRangeData();
         }
 
         private void timImuSetting_Tick(object sender, EventArgs e)
@@ -892,7 +890,7 @@ namespace ImuLogger
                 // Quaternion output is kept only when the Special option is set or the model has
                 // an EKF profile. Otherwise it is cleared even if register bit 0x02 is set.
                 if ((IniCtrl._sectSensing.Special != 0) ||
-                    (ProductInfo.IsEKFProfile == true))
+                    ProductInfo.IsEKFProfile)
                 {
                     // 方位角基準オプション有効or 要求レベルの適用条件
                 }
@@ -976,7 +974,7 @@ namespace ImuLogger
             IMUIndexforSearch = 0;
         }
 
-        private void DisplayMassage(string Message)
+        private void DisplayMessage(string Message)
         {
             this.Controls.Remove(MessageLabel);
 
@@ -1002,27 +1000,27 @@ namespace ImuLogger
             bool connectMultiIMU = true;
             // IMU_NUM marks that no connected port has been found yet. The first one found
             // becomes the reference.
-            int checkTemp = IMU_NUM;
+            int referencePort = IMU_NUM;
 
             for (int i = 0x00; i < IMU_NUM; i++)
             {
                 if (IniCtrl._sectSerial[i].Connect == 1)
                 {
-                    if (checkTemp == IMU_NUM)
+                    if (referencePort == IMU_NUM)
                     {
-                        checkTemp = i;
+                        referencePort = i;
                     }
-                    else if (checkTemp != i)
+                    else if (referencePort != i)
                     {
                         for (int k = 0x00; k < 0x08; k++)
                         {
-                            if (ProdInfoData[checkTemp, k] != ProdInfoData[i, k])
+                            if (ProdInfoData[referencePort, k] != ProdInfoData[i, k])
                             {
                                 connectMultiIMU = false;
                                 break;
                             }
                         }
-                        if (connectMultiIMU == false)
+                        if (!connectMultiIMU)
                         {
                             break;
                         }
