@@ -315,16 +315,16 @@ namespace ImuLogger
             // Precondition: max must be at least 1, because Log10 of zero or less gives no usable
             // exponent. Example: 32767 gives exponent 4 and leading digit 3. The remainder 2767
             // rounds that up to 4, so the range is ±40000.
-            int _up = (int)Math.Log10(max);
-            int _rup = (int)(max / Math.Pow(10, _up));
+            int exponent = (int)Math.Log10(max);
+            int leadingDigit = (int)(max / Math.Pow(10, exponent));
 
-            // 余りが0でない、もしくは、_rupが9だったら、繰り上げ
-            if ((max % Math.Pow(10, _up) != 0) || _rup == 9)
+            // 余りが0でない、もしくは、leadingDigitが9だったら、繰り上げ
+            if ((max % Math.Pow(10, exponent) != 0) || leadingDigit == 9)
             {
-                _rup += 1;
+                leadingDigit += 1;
             }
 
-            rangeMax = _rup * (int)Math.Pow(10, _up);
+            rangeMax = leadingDigit * (int)Math.Pow(10, exponent);
             rangeMin = rangeMax * (-1);     // yの値*-1(座標の下限)
         }
 
@@ -386,11 +386,11 @@ namespace ImuLogger
             {
                 // In 32-bit format, the shift keeps only the upper 16 bits, so plotted points
                 // share the ±32767 scale the Y axis is built from.
-                int adjustbit16 = ProductInfo.IsFormat32bit ? 16 : 0; //16bit桁ずらし量
+                int shiftNum = ProductInfo.IsFormat32bit ? 16 : 0; //16bit桁ずらし量
 
-                sensorValues[i].AX16Dec = (Int16)(sensorValues[i].AXDec >> adjustbit16);
-                sensorValues[i].AY16Dec = (Int16)(sensorValues[i].AYDec >> adjustbit16);
-                sensorValues[i].AZ16Dec = (Int16)(sensorValues[i].AZDec >> adjustbit16);
+                sensorValues[i].AX16Dec = (Int16)(sensorValues[i].AXDec >> shiftNum);
+                sensorValues[i].AY16Dec = (Int16)(sensorValues[i].AYDec >> shiftNum);
+                sensorValues[i].AZ16Dec = (Int16)(sensorValues[i].AZDec >> shiftNum);
 
                 chartAccl.Series[0].Points.AddY(sensorValues[i].AX16Dec);//DEC値
                 chartAccl.Series[1].Points.AddY(sensorValues[i].AY16Dec);//DEC値
@@ -409,8 +409,8 @@ namespace ImuLogger
             lbAtotal.Text = sensorValues[lastIdx].ATotal.ToString(_acclKetaFormat, _cult);
 
             //データ数超える分、古いものから削除
-            int over_data = chartAccl.Series[0].Points.Count - _acclPoints;
-            for (int i = 0; i < over_data; i++)
+            int removalNum = chartAccl.Series[0].Points.Count - _acclPoints;
+            for (int i = 0; i < removalNum; i++)
             {
                 chartAccl.Series[0].Points.RemoveAt(0);
                 chartAccl.Series[1].Points.RemoveAt(0);

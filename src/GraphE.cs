@@ -187,13 +187,13 @@ namespace ImuLogger
             // Picks a round axis limit above max, using its leading digit and power of ten. 32767
             // gives 4 and 4, so 40000. 8191 gives 3 and 8, then 9, so 9000. An exact 9000 also
             // steps up to 10 and gives 10000. rangeMin always mirrors rangeMax.
-            int beki = (int)Math.Log10(max);
-            int leadingDigit = (int)(max / Math.Pow(10, beki));
-            if (max % Math.Pow(10, beki) != 0 || leadingDigit == 9)
+            int exponent = (int)Math.Log10(max);
+            int leadingDigit = (int)(max / Math.Pow(10, exponent));
+            if (max % Math.Pow(10, exponent) != 0 || leadingDigit == 9)
             {
                 leadingDigit += 1;
             }
-            rangeMax = leadingDigit * (int)Math.Pow(10, beki);
+            rangeMax = leadingDigit * (int)Math.Pow(10, exponent);
             rangeMin = rangeMax * -1;
         }
 

@@ -420,42 +420,42 @@ namespace ImuLogger
 
 		private static byte bCheckOverRange(ImuLib.SensorVal sVal)
 		{
-			byte ovr = 0;
+			byte bOverRange = 0;
 			// The threshold sits one scale-factor step below the configured range.
-			double fs = ImuLib.IniCtrl._sectionModel.Gyro_Range - ImuLib.IniCtrl._sectionModel.Gyro_SF;
+			double overrange_dband = ImuLib.IniCtrl._sectionModel.Gyro_Range - ImuLib.IniCtrl._sectionModel.Gyro_SF;
 			if (ImuLib.IniCtrl._sectDisplay.UnitGyro == "dps")
 			{
-				if (Math.Abs(sVal.GXDps) > fs)
+				if (Math.Abs(sVal.GXDps) > overrange_dband)
 				{
-					ovr |= 0x01;
+					bOverRange |= 0x01;
 				}
-				if (Math.Abs(sVal.GYDps) > fs)
+				if (Math.Abs(sVal.GYDps) > overrange_dband)
 				{
-					ovr |= 0x02;
+					bOverRange |= 0x02;
 				}
-				if (Math.Abs(sVal.GZDps) > fs)
+				if (Math.Abs(sVal.GZDps) > overrange_dband)
 				{
-					ovr |= 0x04;
+					bOverRange |= 0x04;
 				}
 			}
 			else
 			{
 				// Any unit other than "dps" is compared in radians per second. The threshold is
 				// converted with π/180, so 300 becomes about 5.236.
-				if (Math.Abs(sVal.GXDps) > fs * (Math.PI / 180))
+				if (Math.Abs(sVal.GXDps) > overrange_dband * (Math.PI / 180))
 				{
-					ovr |= 0x01;
+					bOverRange |= 0x01;
 				}
-				if (Math.Abs(sVal.GYDps) > fs * (Math.PI / 180))
+				if (Math.Abs(sVal.GYDps) > overrange_dband * (Math.PI / 180))
 				{
-					ovr |= 0x02;
+					bOverRange |= 0x02;
 				}
-				if (Math.Abs(sVal.GZDps) > fs * (Math.PI / 180))
+				if (Math.Abs(sVal.GZDps) > overrange_dband * (Math.PI / 180))
 				{
-					ovr |= 0x04;
+					bOverRange |= 0x04;
 				}
 			}
-			return ovr;
+			return bOverRange;
 		}
 
 		public void OverRangeClear()

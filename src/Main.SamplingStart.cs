@@ -133,11 +133,11 @@ namespace ImuLogger
             }
             if (IniCtrl._sectSerial[IMUIndexforSearch].Connect == 1)
             {
-                // _tmpMode is saved only on entry from another mode. Recursive calls are already
+                // _returnMode is saved only on entry from another mode. Recursive calls are already
                 // in ProdIDMode and must not overwrite the mode to return to.
                 if (_nowMode != ConnectMode.ProdIDMode)
                 {
-                    _tmpMode = _nowMode;
+                    _returnMode = _nowMode;
                 }
                 _nowMode = ConnectMode.ProdIDMode;
                 // A Connecting result of NoErr means the port opened. The first request reads
@@ -228,7 +228,7 @@ namespace ImuLogger
                         Disconnecting(i, _nowMode);
                     }
                 }
-                _nowMode = _tmpMode;
+                _nowMode = _returnMode;
                 _imuSettingStatus = ImuSettingStatus.ProdInfo;
             }
         }

@@ -60,7 +60,7 @@ namespace ImuLogger
         private int _refreshValue;
         private int _displayUpdate;
         private ConnectMode _nowMode;
-        private ConnectMode _tmpMode;
+        private ConnectMode _returnMode;
         private CultureInfo _cult;
         private bool _rangeOverSettingFlag;
         private int _connectedImuNo;
