@@ -274,15 +274,15 @@ namespace ImuLogger
             _acclKetaFormat = FormatDigit2String(acclKeta);
 
             //加速度スケール
-            int idx = trkBarAccl.Maximum - trkBarAccl.Value;
-            // idx runs 0 to 4 while the slider stays between 1 and 5. Value 5 gives 32767/1 and a
-            // range of ±40000. Value 1 gives 32767/256 = 127 in integer division, which becomes
-            // ±200.
-            Round2Integer(32767 / _chartAcclVerScale[idx], out int omax, out int omin);
-            chartAccl.ChartAreas[0].AxisY.Maximum = omax;
-            chartAccl.ChartAreas[0].AxisY.Minimum = omin;
+            int scaleIndex = trkBarAccl.Maximum - trkBarAccl.Value;
+            // scaleIndex runs 0 to 4 while the slider stays between 1 and 5. Value 5 gives 32767/1
+            // and a range of ±40000. Value 1 gives 32767/256 = 127 in integer division, which
+            // becomes ±200.
+            Round2Integer(32767 / _chartAcclVerScale[scaleIndex], out int rangeMax, out int rangeMin);
+            chartAccl.ChartAreas[0].AxisY.Maximum = rangeMax;
+            chartAccl.ChartAreas[0].AxisY.Minimum = rangeMin;
             // This gives four grid steps on each side of zero, e.g. 10000 for ±40000.
-            chartAccl.ChartAreas[0].AxisY.Interval = omax / 4;
+            chartAccl.ChartAreas[0].AxisY.Interval = rangeMax / 4;
             // The X axis spans exactly the number of points kept, so the trace fills the width
             // once trimming starts.
             chartAccl.ChartAreas[0].AxisX.Maximum = acclPoints;
@@ -446,11 +446,11 @@ namespace ImuLogger
         #region  スライダー描画Changeイベント ＣＨＡＮＧＥ
         private void trkBarAccl_Scroll(object sender, EventArgs e)
         {
-            int idx = trkBarAccl.Maximum - trkBarAccl.Value;
-            Round2Integer(32767 / _chartAcclVerScale[idx], out int omax, out int omin);
-            chartAccl.ChartAreas[0].AxisY.Maximum = omax;
-            chartAccl.ChartAreas[0].AxisY.Minimum = omin;
-            chartAccl.ChartAreas[0].AxisY.Interval = omax / 4;
+            int scaleIndex = trkBarAccl.Maximum - trkBarAccl.Value;
+            Round2Integer(32767 / _chartAcclVerScale[scaleIndex], out int rangeMax, out int rangeMin);
+            chartAccl.ChartAreas[0].AxisY.Maximum = rangeMax;
+            chartAccl.ChartAreas[0].AxisY.Minimum = rangeMin;
+            chartAccl.ChartAreas[0].AxisY.Interval = rangeMax / 4;
         }
         #endregion
 

@@ -211,14 +211,14 @@ namespace ImuLogger
 
 			_gyroKetaFormat = FormatDigit2String(gyroKeta);
 
-			// Value runs from 1 to 5 against Maximum 5, so index is 0 to 4 and stays inside
+			// Value runs from 1 to 5 against Maximum 5, so scaleIndex is 0 to 4 and stays inside
 			// _chartGyroVerScale. Value 5 picks scale 1, which is the widest range.
-			Int32 index = trkBarGyro.Maximum - trkBarGyro.Value;
-			Round2Integer(32767/ (int)_chartGyroVerScale[index], out Int32 scaleMax, out Int32 scaleMin);
-			chartGyro.ChartAreas[0].AxisY.Maximum = scaleMax;
-			chartGyro.ChartAreas[0].AxisY.Minimum = scaleMin;
+			Int32 scaleIndex = trkBarGyro.Maximum - trkBarGyro.Value;
+			Round2Integer(32767/ (int)_chartGyroVerScale[scaleIndex], out Int32 rangeMax, out Int32 rangeMin);
+			chartGyro.ChartAreas[0].AxisY.Maximum = rangeMax;
+			chartGyro.ChartAreas[0].AxisY.Minimum = rangeMin;
 			// Integer division gives four grid steps per half, so 40000 gives 10000.
-			chartGyro.ChartAreas[0].AxisY.Interval = scaleMax / 4;
+			chartGyro.ChartAreas[0].AxisY.Interval = rangeMax / 4;
 			chartGyro.ChartAreas[0].AxisX.Maximum = gyroPoints;
 			chartGyro.ChartAreas[0].AxisX.Minimum = 0.0;
 
@@ -349,8 +349,8 @@ namespace ImuLogger
 
 		private void trkBarGyro_Scroll(object sender, EventArgs e)
 		{
-			Int32 index = trkBarGyro.Maximum - trkBarGyro.Value;
-			Round2Integer(32767 / (int)_chartGyroVerScale[index], out Int32 rangeMax, out Int32 rangeMin);
+			Int32 scaleIndex = trkBarGyro.Maximum - trkBarGyro.Value;
+			Round2Integer(32767 / (int)_chartGyroVerScale[scaleIndex], out Int32 rangeMax, out Int32 rangeMin);
 			chartGyro.ChartAreas[0].AxisY.Maximum = rangeMax;
 			chartGyro.ChartAreas[0].AxisY.Minimum = rangeMin;
 			chartGyro.ChartAreas[0].AxisY.Interval = rangeMax / 4;
