@@ -465,9 +465,7 @@ namespace ImuLogger.Tests
                     Assert.True(Harness.Pump(() => Samples(h) > 100));
                     FileInfo log = new DirectoryInfo(h.LogFolder).GetFiles().Single();
                     long size = log.Length;
-                    Harness.Pump(() => false, 500);
-                    log.Refresh();
-                    Assert.True(log.Length > size);
+                    Assert.True(Harness.Pump(() => { log.Refresh(); return log.Length > size; }, 5000));
                     Assert.Equal("", h.Text("txGxdps"));
                     h.Click("BtnSampling");
                     logMode.Checked = false;
