@@ -364,11 +364,14 @@ namespace ImuLogger.Tests
                 {
                     h.StartIdentified();
                     h.Get<TabControl>("tabcMain").SelectedIndex = 1;
+                    // The tick after the one that sets Ok would show the result and restart the
+                    // program; this handler runs after the program's own and stops the timer first,
+                    // so the test shows the result without the restart.
+                    System.Windows.Forms.Timer timer = h.Get<System.Windows.Forms.Timer>("timCalibrationTest");
+                    CalibrationTestStatus[] status = h.Get<CalibrationTestStatus[]>("_calibrationTestStatus");
+                    timer.Tick += (s, e) => { if (status[0] == CalibrationTestStatus.Ok) timer.Enabled = false; };
                     h.Click("btnInitialSetting");
-                    Assert.True(Harness.Pump(() => h.Get<CalibrationTestStatus[]>("_calibrationTestStatus")[0] == CalibrationTestStatus.Ok));
-                    // The next tick would show the result and restart the program; the test shows it
-                    // without the restart.
-                    h.Get<System.Windows.Forms.Timer>("timCalibrationTest").Enabled = false;
+                    Assert.True(Harness.Pump(() => status[0] == CalibrationTestStatus.Ok && !timer.Enabled));
                     Harness.Call(h.Main, "FinishCalibrationTest");
                     Assert.Equal("OK", h.Text("lblOption1"));
                 });
