@@ -1,7 +1,3 @@
-using System.Windows.Forms;
-using ImuLib;
-
-
 namespace ImuLogger
 {
     public enum ConnectMode { Sampling, Calibration, CalibrationReset, SelfTest, ImuSetting, Register, DetectModel, ProdIDMode, DumpRegister , Initialization};

@@ -1,5 +1,3 @@
-using System;
-
 using ImuLib;
 
 #pragma warning disable IDE1006 // 命名スタイル
@@ -151,8 +149,8 @@ namespace ImuLogger
         public abstract void RequestStopSampling();
         protected Serial _serial { get; set; } = null;
         /// <summary>
-        /// Mirrors the window last selected with 0xFE so it can go into the send log text. 0xFF is
-        /// a value none of the helpers here ever selects.
+        /// Mirrors the window last selected with 0xFE; G320's ParseBytes picks its decoder by it.
+        /// 0xFF is a value none of the helpers here ever selects.
         /// </summary>
         protected byte _window { get; set; }
         public ImuProductID _ID { get; set; }
@@ -288,7 +286,6 @@ namespace ImuLogger
         {
             if (_serial != null)
             {
-                string sendMsg = string.Format("@@@@[SendImu]win:{0} com:{1}", _window, BitConverter.ToString(cmd));
                 _serial.Write(cmd);
             }
         }
@@ -299,7 +296,6 @@ namespace ImuLogger
         {
             if (_serial != null)
             {
-                string sendMsg = string.Format("@@@@[SendImu]win:{0} com:{1}", _window, BitConverter.ToString(cmd));
                 _serial.WriteWaitZero(cmd);
             }
         }
@@ -310,7 +306,6 @@ namespace ImuLogger
         {
             if (_serial != null)
             {
-                string sendMsg = string.Format("@@@@[SendImu]win:{0} com:{1}", _window, BitConverter.ToString(cmd));
                 _serial.WriteProdSENYO(cmd);
             }
         }
@@ -468,7 +463,6 @@ namespace ImuLogger
         /// </summary>
         protected Response ReadSwitchingG330G366(byte[] msg)
         {
-            Response response = Response.Unknown;
             if ((msg[2] & 0x01) == 0x01)
             {
                 if (_ID == ImuProductID.G370PDG0BL01)
@@ -492,8 +486,7 @@ namespace ImuLogger
                 }
             }
 
-            response = Response.DetectSwitchReg;
-            return response;
+            return Response.DetectSwitchReg;
         }
 
         /// <summary>

@@ -319,13 +319,13 @@ namespace ImuLogger
             int leadingDigit = (int)(max / Math.Pow(10, exponent));
 
             // 余りが0でない、もしくは、leadingDigitが9だったら、繰り上げ
-            if ((max % Math.Pow(10, exponent) != 0) || leadingDigit == 9)
+            if (max % Math.Pow(10, exponent) != 0 || leadingDigit == 9)
             {
                 leadingDigit += 1;
             }
 
             rangeMax = leadingDigit * (int)Math.Pow(10, exponent);
-            rangeMin = rangeMax * (-1);     // yの値*-1(座標の下限)
+            rangeMin = rangeMax * -1;     // yの値*-1(座標の下限)
         }
 
         /// <summary>

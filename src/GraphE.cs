@@ -281,10 +281,9 @@ namespace ImuLogger
             this.lblYawDeg.Text = this.sensorValues[lastIdx].YawValue.ToString(this._eulerKetaFormat, this._cult);
 
             // Dotを削減
-            int removalNum;
             // All three series receive the same number of points, so trimming by the roll count
             // keeps each at most _eulerPoints long, matching the X axis width.
-            removalNum = this.chartEuler.Series[0].Points.Count - this._eulerPoints;
+            int removalNum = this.chartEuler.Series[0].Points.Count - this._eulerPoints;
             for (int idx = 0; idx < removalNum; idx++)
             {
                 this.chartEuler.Series[0].Points.RemoveAt(0);

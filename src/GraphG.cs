@@ -48,7 +48,7 @@ namespace ImuLogger
 		private Label label21;
 		private System.Windows.Forms.DataVisualization.Charting.Chart chartGyro;
 		private TrackBar trkBarGyro;
-		private UInt32[] _chartGyroVerScale = { 1, 4, 16, 64 ,256};
+		private int[] _chartGyroVerScale = { 1, 4, 16, 64 ,256};
 		private Label label1;
 		private Label label17;
 
@@ -214,7 +214,7 @@ namespace ImuLogger
 			// Value runs from 1 to 5 against Maximum 5, so scaleIndex is 0 to 4 and stays inside
 			// _chartGyroVerScale. Value 5 picks scale 1, which is the widest range.
 			Int32 scaleIndex = trkBarGyro.Maximum - trkBarGyro.Value;
-			Round2Integer(32767/ (int)_chartGyroVerScale[scaleIndex], out Int32 rangeMax, out Int32 rangeMin);
+			Round2Integer(32767/ _chartGyroVerScale[scaleIndex], out Int32 rangeMax, out Int32 rangeMin);
 			chartGyro.ChartAreas[0].AxisY.Maximum = rangeMax;
 			chartGyro.ChartAreas[0].AxisY.Minimum = rangeMin;
 			// Integer division gives four grid steps per half, so 40000 gives 10000.
@@ -350,7 +350,7 @@ namespace ImuLogger
 		private void trkBarGyro_Scroll(object sender, EventArgs e)
 		{
 			Int32 scaleIndex = trkBarGyro.Maximum - trkBarGyro.Value;
-			Round2Integer(32767 / (int)_chartGyroVerScale[scaleIndex], out Int32 rangeMax, out Int32 rangeMin);
+			Round2Integer(32767 / _chartGyroVerScale[scaleIndex], out Int32 rangeMax, out Int32 rangeMin);
 			chartGyro.ChartAreas[0].AxisY.Maximum = rangeMax;
 			chartGyro.ChartAreas[0].AxisY.Minimum = rangeMin;
 			chartGyro.ChartAreas[0].AxisY.Interval = rangeMax / 4;
