@@ -137,7 +137,7 @@ namespace ImuLogger
         {
             Response response = Response.Unknown;
 
-            string sendMsg = string.Format("@@@@[ReadImu340]win:{0} com:{1}", _window, BitConverter.ToString(msg, 0, 4));
+            string.Format("@@@@[ReadImu340]win:{0} com:{1}", _window, BitConverter.ToString(msg, 0, 4));
 
             switch (msg[0])
             {

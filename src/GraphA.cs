@@ -457,14 +457,14 @@ namespace ImuLogger
         #region 表示IMU選択コンボボックスChangeイベント
         private void cmbImuSelect_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            ComboBox cb = (ComboBox)sender;
+            ComboBox cmb = (ComboBox)sender;
 
             // SelectionChangeCommitted fires only on user choice, not when ImuSelectChange sets
             // SelectedIndex, so an external change is not echoed back through SelectImuEvent.
-            if (_iSelectImu != cb.SelectedIndex)
+            if (_iSelectImu != cmb.SelectedIndex)
             {
-                _iSelectImu = cb.SelectedIndex;
-                SelectImuEvent(cb.SelectedIndex);
+                _iSelectImu = cmb.SelectedIndex;
+                SelectImuEvent(cmb.SelectedIndex);
                 OverRangeShow();
             }
         }

@@ -224,7 +224,7 @@ ChartArea chartArea1 = new ChartArea();
             this.cmbImuSelect.Size = new System.Drawing.Size(84, 26);
             this.cmbImuSelect.TabIndex = 74;
             this.cmbImuSelect.Text = "IMU1";
-            this.cmbImuSelect.SelectionChangeCommitted += new System.EventHandler(this.CmbImuSelect_SelectionChangeCommitted);
+            this.cmbImuSelect.SelectionChangeCommitted += new System.EventHandler(this.cmbImuSelect_SelectionChangeCommitted);
             // 
             // label21
             // 

@@ -113,9 +113,9 @@ namespace ImuLogger
             this._iSelectImu = 0;
             this.cmbImuSelect.DropDownStyle = ComboBoxStyle.DropDownList;
             // Setting index 0 below needs at least one connected entry.
-            for (int idx = 0; idx < IniCtrl._sectSerialConfig.ConnectNumber; idx++)
+            for (int i = 0; i < IniCtrl._sectSerialConfig.ConnectNumber; i++)
             {
-                this.cmbImuSelect.Items.Add(string.Format(this._cult, "IMU{0:D}", idx + 1));
+                this.cmbImuSelect.Items.Add(string.Format(this._cult, "IMU{0:D}", i + 1));
             }
             this.cmbImuSelect.SelectedIndex = this._iSelectImu;
             this.lblBasicOrientation.Text = BasicOrientation.strAttitude[IniCtrl._sectIMU[this.cmbImuSelect.SelectedIndex].OriPos];
@@ -260,18 +260,18 @@ namespace ImuLogger
             }
 
             // グラフ描画
-            for (int idx = 0; idx < this._inputCounter; idx++)
+            for (int i = 0; i < this._inputCounter; i++)
             {
                 // Keeps the upper 16 bits of each raw value, so plots stay within the short range
                 // that the 32767-based axis scale assumes. For example, 0x00030000 >> 16 is 3.
                 int shiftNum = 16; // (1 << 16 = 65536);
-                sensorValues[idx].Roll16Dec = (short)(sensorValues[idx].RollDec >> shiftNum);
-                sensorValues[idx].Pitch16Dec = (short)(sensorValues[idx].PitchDec >> shiftNum);
-                sensorValues[idx].Yaw16Dec = (short)(sensorValues[idx].YawDec >> shiftNum);
+                sensorValues[i].Roll16Dec = (short)(sensorValues[i].RollDec >> shiftNum);
+                sensorValues[i].Pitch16Dec = (short)(sensorValues[i].PitchDec >> shiftNum);
+                sensorValues[i].Yaw16Dec = (short)(sensorValues[i].YawDec >> shiftNum);
                 //# Euler
-                this.chartEuler.Series[0].Points.AddY(this.sensorValues[idx].Roll16Dec);
-                this.chartEuler.Series[1].Points.AddY(this.sensorValues[idx].Pitch16Dec);
-                this.chartEuler.Series[2].Points.AddY(this.sensorValues[idx].Yaw16Dec);
+                this.chartEuler.Series[0].Points.AddY(this.sensorValues[i].Roll16Dec);
+                this.chartEuler.Series[1].Points.AddY(this.sensorValues[i].Pitch16Dec);
+                this.chartEuler.Series[2].Points.AddY(this.sensorValues[i].Yaw16Dec);
             }
 
             // Euler値表示
@@ -284,7 +284,7 @@ namespace ImuLogger
             // All three series receive the same number of points, so trimming by the roll count
             // keeps each at most _eulerPoints long, matching the X axis width.
             int removalNum = this.chartEuler.Series[0].Points.Count - this._eulerPoints;
-            for (int idx = 0; idx < removalNum; idx++)
+            for (int i = 0; i < removalNum; i++)
             {
                 this.chartEuler.Series[0].Points.RemoveAt(0);
                 this.chartEuler.Series[1].Points.RemoveAt(0);
@@ -324,15 +324,15 @@ namespace ImuLogger
             this.chartEuler.ChartAreas[0].AxisY.Interval = rangeMax / 4;   // 縦軸のグリッド間隔を設定
         }
 
-        private void CmbImuSelect_SelectionChangeCommitted(object sender, EventArgs e)
+        private void cmbImuSelect_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            ComboBox cbo = (ComboBox)sender;
+            ComboBox cmb = (ComboBox)sender;
             // SelectionChangeCommitted fires only on user choice, and the event is raised only
             // when the index actually changes.
-            if (this._iSelectImu != cbo.SelectedIndex)
+            if (this._iSelectImu != cmb.SelectedIndex)
             {
-                this._iSelectImu = cbo.SelectedIndex;
-                this.SelectImuEvent(cbo.SelectedIndex);
+                this._iSelectImu = cmb.SelectedIndex;
+                this.SelectImuEvent(cmb.SelectedIndex);
             }
         }
         public event selectImuDelegate SelectImuEvent;

@@ -35,7 +35,7 @@ namespace ImuLogger
                         {
                             // Renamed only after the stream is closed. "log.csv" becomes
                             // "log_E.csv".
-                            System.IO.File.Move(_fileInfo[imu], _fileInfo[imu].Substring(0, _fileInfo[imu].Length - 4) + "_E.csv");
+                            System.IO.File.Move(_logFileName[imu], _logFileName[imu].Substring(0, _logFileName[imu].Length - 4) + "_E.csv");
                         }
                         // 20230626 <-#46765対応
                     }
@@ -485,12 +485,11 @@ namespace ImuLogger
         {
             bool success = true;
             DateTime now = System.DateTime.Now;
-            string fileName, record;
             int address = 0;
             int checksum = 0;
             // The file goes inside the FilePath folder. IMU 0 gives a name starting "DUMP_1_", and
             // an existing file of the same name is overwritten.
-            fileName = Path.Combine(ImuLib.IniCtrl._sectLog.FilePath, "DUMP_" + (id + 1).ToString("d") + "_" + now.ToString("yyMMdd_HHmmss") + ".mot");
+            string fileName = Path.Combine(ImuLib.IniCtrl._sectLog.FilePath, "DUMP_" + (id + 1).ToString("d") + "_" + now.ToString("yyMMdd_HHmmss") + ".mot");
             string errorMessage = string.Empty;
             try
             {
@@ -505,7 +504,7 @@ namespace ImuLogger
                         // Each line is an S1 record: a count byte of 19 (0x13), a 16-bit address,
                         // 16 data bytes and a checksum. The count covers 2 address bytes, 16 data
                         // bytes and 1 checksum byte.
-                        record = "S1" + checksum.ToString("X2") + address.ToString("X4");
+                        string record = "S1" + checksum.ToString("X2") + address.ToString("X4");
                         checksum += (address >> 8);
                         checksum += (address & 0xFF);
                         for (int j = 0; j < 16; j++)
@@ -919,7 +918,7 @@ namespace ImuLogger
                 {
                     // The stream is closed first so the file can be renamed. Cutting 4 characters
                     // removes ".csv": "log_3.csv" becomes "log_3_E.csv".
-                    System.IO.File.Move(_fileInfo[id], _fileInfo[id].Substring(0, _fileInfo[id].Length - 4) + "_E.csv");
+                    System.IO.File.Move(_logFileName[id], _logFileName[id].Substring(0, _logFileName[id].Length - 4) + "_E.csv");
                     ErrorHappen[id] = false;
                 }
                 // 20230626 <-#46765対応
@@ -934,11 +933,11 @@ namespace ImuLogger
                 }
 
                 // 元々のファイル名の後ろ(ファイルの若番から)を連番に置き換える
-                _fileInfo[id] = _fileInfo[id].Substring(0, _fileInfo[id].Length - suffixLength) + string.Format(this._cult, "_{0:D}.csv", _divideNumber[id]++);
+                _logFileName[id] = _logFileName[id].Substring(0, _logFileName[id].Length - suffixLength) + string.Format(this._cult, "_{0:D}.csv", _divideNumber[id]++);
 
                 _fileWriteSamples[id] = 0;
 
-                _streamFile[id] = new StreamWriter(_fileInfo[id], false, Encoding.Default);
+                _streamFile[id] = new StreamWriter(_logFileName[id], false, Encoding.Default);
             }
         }
 
@@ -1140,8 +1139,7 @@ namespace ImuLogger
                 {
                     // Ticks are 100 ns units. This shows the time left, for example "1.02:03:04.5"
                     // for 1 day 2 h 3 min 4.5 s.
-                    long t = _endTicks - System.DateTime.Now.Ticks;
-                    TimeSpan ts = new TimeSpan(t);
+                    TimeSpan ts = new TimeSpan(_endTicks - System.DateTime.Now.Ticks);
                     // 20221006 #45688修正->
                     txElapsedTime.Text = ts.ToString("d\\.hh\\:mm\\:ss\\.f", this._cult);
                     // 20221006 #45688修正<-
@@ -1153,8 +1151,7 @@ namespace ImuLogger
                 }
                 else
                 {
-                    long t = System.DateTime.Now.Ticks - this._startTicks;
-                    TimeSpan ts = new TimeSpan(t);
+                    TimeSpan ts = new TimeSpan(System.DateTime.Now.Ticks - this._startTicks);
                     // 20221006 #45688修正->
                     txElapsedTime.Text = ts.ToString("d\\.hh\\:mm\\:ss\\.f", this._cult);
                     // 20221006 #45688修正<-
@@ -1162,8 +1159,7 @@ namespace ImuLogger
                 // 20140627 #36329 <-
             } else {
                 //取得は開始時刻
-                long t = IniCtrl._sectMeasureControl.StartTime.Ticks - System.DateTime.Now.Ticks;
-                TimeSpan ts = new TimeSpan(t);
+                TimeSpan ts = new TimeSpan(IniCtrl._sectMeasureControl.StartTime.Ticks - System.DateTime.Now.Ticks);
                 // 20221006 #45688修正->
                 txElapsedTime.Text = ts.ToString("d\\.hh\\:mm\\:ss\\.f", this._cult);
                 // 20221006 #45688修正<-

@@ -1,15 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.IO.Ports;
-using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using ImuLogger.Properties;
 using ImuLib;
 
@@ -440,13 +435,12 @@ namespace ImuLogger
                             _divideNumber[i] = 0;
                         }
                         _fileWriteSamples[i] = 0;
-                        _fileInfo[i] = fileName;
+                        _logFileName[i] = fileName;
                         string resultMsg = string.Empty;
                         try
                         {
                             _streamFile[i] = new StreamWriter(fileName, false, Encoding.Default);
                             ErrorHappen[i] = false;
-                            LogFileName[i] = fileName;
                         }
                         catch (IOException ex)
                         {

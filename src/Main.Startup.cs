@@ -1,12 +1,8 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using System.Globalization;
 using ImuLib;
 
 namespace ImuLogger
@@ -629,8 +625,7 @@ namespace ImuLogger
                 return;
             }
             DeviceController deviceController = _deviceControllers[_connectedImuNo];
-            DeviceController.Response response = deviceController.ParseBytes(msg);
-            switch (response)
+            switch (deviceController.ParseBytes(msg))
             {
                 case DeviceController.Response.DetectModel:
                     {

@@ -1,8 +1,5 @@
-using System.ComponentModel;
-using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using System.Threading;
 using System.IO;
 
 using ImuLib;
@@ -54,7 +51,7 @@ namespace ImuLogger
         /// </summary>
         private StreamWriter[] _streamFile = new StreamWriter[IMU_NUM];
         private int[] _divideNumber = new int[IMU_NUM];
-        private string[] _fileInfo = new string[IMU_NUM];
+        private string[] _logFileName = new string[IMU_NUM];
         private int[] _fileWriteSamples = new int[IMU_NUM];
 
         private int _refreshValue;
@@ -135,7 +132,6 @@ namespace ImuLogger
         private byte ProdAddNum;
         private byte ProdRegAdd;
         private int IMUIndexforSearch;
-        private string[] LogFileName = new string[IMU_NUM];
         /// <summary>
         /// 18 bytes is the span of the nine 16-bit registers from PROD_ID_1 at 106 to SERIAL_NUM_4
         /// at 122 in both register tables. (122 - 106) / 2 + 1 = 9 registers, and 9 * 2 = 18 bytes.

@@ -65,7 +65,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     }
 
     /// <summary>Redraws its chart whenever it changes.</summary>
-    public class ChartCollection<T> : Collection<T>
+    public class ChartElementCollection<T> : Collection<T>
     {
         internal Chart Owner;
         protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Changed(item); }
@@ -74,10 +74,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         protected virtual void Changed(T item) { if (Owner != null) Owner.Invalidate(); }
     }
 
-    public class ChartAreaCollection : ChartCollection<ChartArea> { }
-    public class TitleCollection : ChartCollection<Title> { }
+    public class ChartAreaCollection : ChartElementCollection<ChartArea> { }
+    public class TitleCollection : ChartElementCollection<Title> { }
 
-    public class SeriesCollection : ChartCollection<Series>
+    public class SeriesCollection : ChartElementCollection<Series>
     {
         protected override void Changed(Series item)
         {
@@ -86,7 +86,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class DataPointCollection : ChartCollection<DataPoint>
+    public class DataPointCollection : ChartElementCollection<DataPoint>
     {
         public int AddY(double yValue) { Add(new DataPoint { YValue = yValue }); return Count - 1; }
     }

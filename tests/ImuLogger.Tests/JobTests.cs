@@ -121,7 +121,7 @@ namespace ImuLogger.Tests
                 });
             }
         }
-    
+
         /// <summary>Data rows of a log file: the lines after the column titles (Sample No.).</summary>
         private static string[][] Rows(string file, char delimiter)
         {
