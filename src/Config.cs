@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using ImuLib;
-using System.Drawing;
 using System.Globalization;
 using System.ComponentModel;
 

@@ -3,7 +3,6 @@
 // ------------------------------------------------------------------
 using System;
 using System.Windows.Forms;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
 using ImuLib;
