@@ -1043,13 +1043,13 @@ namespace ImuLogger
                     // 20200909 V3.0.5 全部表示グラフがおかしい対応 元に戻す
                     return;
                 }
-                this._refreshCounter += 1L;
+                this._refreshCounter++;
                 // The display is updated every _refreshValue + 1 samples; a value of 9 means every
                 // 10th sample.
                 if (this._refreshCounter > this._refreshValue)
                 {
                     this.txSamples.Text = this._counter.ToString("N0", this._cult);
-                    this._refreshCounter = 0L;
+                    this._refreshCounter = 0;
                     // 20180904 データ送信からグラフ表示までのリードタイムを短くする ->
                     if (!this.LogMode )
                     {

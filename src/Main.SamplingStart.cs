@@ -300,7 +300,7 @@ namespace ImuLogger
                 txElapsedTime.Text = "0";
                 _rangeOverSettingFlag = false;
                 _counter = 0;
-                _refreshCounter = 0L;
+                _refreshCounter = 0;
                 _displayUpdate = 20;
                 // Output rate divided by 20, truncated. For example, 2000 Hz gives 100 and 200 Hz
                 // gives 10. Rates below 20 give 0.
@@ -527,13 +527,13 @@ namespace ImuLogger
                             // four hex digits; for example, 0x01 and 0x2A give "012A".
                             for (int j = 0; j < 8; j++)
                             {
-                                header[1] += ((char)ProdInfoData[i, j]).ToString();
+                                header[1] += (char)ProdInfoData[i, j];
                             }
                             header[3] += string.Format("{0:X2}", ProdInfoData[i, 9]);
                             header[3] += string.Format("{0:X2}", ProdInfoData[i, 8]);
                             for (int k = 10; k < 18; k++)
                             {
-                                header[5] += ((char)ProdInfoData[i, k]).ToString();
+                                header[5] += (char)ProdInfoData[i, k];
                             }
                             // This fixed byte pattern in the first eight bytes is labelled
                             // "prototype", and the two following fields are blanked.

@@ -176,7 +176,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private void DrawGrid(Graphics g, Axis axis, RectangleF plot, double step, Func<double, PointF> from, Func<double, PointF> to, bool left)
         {
             using (Pen pen = new Pen(axis.MajorGrid.LineColor))
-            using (Brush text = new SolidBrush(axis.LabelStyle.ForeColor))
+            using (Brush labelBrush = new SolidBrush(axis.LabelStyle.ForeColor))
             {
                 pen.DashStyle = axis.MajorGrid.LineDashStyle == ChartDashStyle.Dash ? DashStyle.Dash : DashStyle.Solid;
                 for (double v = axis.Minimum; v <= axis.Maximum + step / 1000; v += step)
@@ -185,7 +185,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     string label = v.ToString("0.##");
                     g.DrawLine(pen, a, to(v));
                     SizeF size = g.MeasureString(label, Font);
-                    g.DrawString(label, Font, text, left ? a.X - size.Width - 2 : a.X - size.Width / 2, left ? a.Y - size.Height / 2 : plot.Bottom + 2);
+                    g.DrawString(label, Font, labelBrush, left ? a.X - size.Width - 2 : a.X - size.Width / 2, left ? a.Y - size.Height / 2 : plot.Bottom + 2);
                 }
             }
         }
